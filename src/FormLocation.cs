@@ -243,7 +243,6 @@ namespace Iso
 			// 
 			// buttonOk
 			// 
-			this.buttonOk.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.buttonOk.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.buttonOk.Font = new System.Drawing.Font("Tahoma", 8.25F);
 			this.buttonOk.Location = new System.Drawing.Point(232, 376);
@@ -277,8 +276,8 @@ namespace Iso
 			if(comboBoxZone.SelectedIndex == -1)
 			{
 				MessageBox.Show(this, "Nie została wybrana lokalizacja obiektu!", "Ostrzeżenie", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-				// buttonOk carries DialogResult.OK, so resetting it to None keeps the dialog open
-				// after the warning.
+				// Only a chosen zone sets DialogResult to OK, so the dialog stays open after the
+				// warning.
 				this.DialogResult = DialogResult.None;
 			}
 			else
@@ -288,6 +287,7 @@ namespace Iso
 				FormIso.tObject.tRegion = (TRegion)(TCountry.Get(FormIso.tObject.sCountry).lRegions[comboBoxZone.SelectedIndex]);
 				// Runs only after the new region is stored, so the recalculation uses it.
 				FormIso.tObject.Calculate();
+				this.DialogResult = DialogResult.OK;
 			}
 		}
 

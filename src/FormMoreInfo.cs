@@ -798,7 +798,6 @@ namespace Iso
 			// 
 			// buttonOk
 			// 
-			this.buttonOk.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.buttonOk.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.buttonOk.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(238)));
 			this.buttonOk.Location = new System.Drawing.Point(432, 8);
@@ -877,8 +876,8 @@ namespace Iso
 		#endregion
 
 		/// <summary>
-		/// buttonOk carries DialogResult.OK, so a click closes the dialog unless this handler
-		/// resets DialogResult. Cancel has no handler, so only OK writes the entries back.
+		/// A click closes the dialog only when this handler sets DialogResult to OK, after the
+		/// name check. Cancel has no handler, so only OK writes the entries back.
 		/// </summary>
 		private void buttonOk_Click(object sender, System.EventArgs e)
 		{
@@ -891,6 +890,7 @@ namespace Iso
 				// name.
 				DialogResult = DialogResult.None;
 			}
+			else DialogResult = DialogResult.OK;
 
 			// The order of these assignments does not matter, since each one copies one box into
 			// its own field.

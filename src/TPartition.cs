@@ -179,7 +179,7 @@ namespace Iso
                             break;
 
                         case 1:
-                            fR = r + TCalc.GetRsi(2) + TCalc.GetRse(2) + TCalc.GetRg(iTypeOnGround);
+                            fR = r + TCalc.GetRsi(2) + TCalc.GetRse(2) + TCalc.GetRg(fZoneSecondDimension);
                             break;
                     }
                     break;

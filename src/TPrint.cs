@@ -120,7 +120,7 @@ namespace Iso
 		}
 
 		/// <summary>
-		/// Each call draws one page. PrintPage (not shown here) returns whether another page must
+		/// Each call draws one page. PrintPage returns whether another page must
 		/// follow, and that becomes HasMorePages.
 		/// </summary>
 		static void PrintDocument_PrintPage(object sender, PrintPageEventArgs e)
@@ -129,6 +129,29 @@ namespace Iso
 
 			// Call method that draws the page.
 			e.HasMorePages = PrintPage(e.Graphics, e.MarginBounds);
+		}
+
+		/// <summary>
+		/// Draws one page of the current section and returns whether another page must follow.
+		/// </summary>
+		static bool PrintPage(Graphics g, Rectangle rMargin)
+		{
+			rPage = Rectangle.FromLTRB(rMargin.Left + iPageMarginLeft, rMargin.Top + iPageMarginTop, rMargin.Right - iPageMarginRight, rMargin.Bottom - iPageMarginBottom);
+			iPage++;
+			iPosY = rPage.Top;
+
+			switch (ePrint)
+			{
+				case EPrint.Title: PrintTitle(g); break;
+				case EPrint.Description: PrintDescription(g); break;
+				case EPrint.DataPartitionInfo: PrintDataPartitionInfo(g); break;
+				case EPrint.DataFrsi: PrintDataFrsi(g); break;
+				case EPrint.DataCondensation: PrintDataCondensation(g); break;
+				case EPrint.DataMonth: PrintDataMonth(g); break;
+				case EPrint.SummaryReport: PrintSummaryReport(g); break;
+				case EPrint.ListOfContent: PrintListOfContent(g); break;
+			}
+			return ePrint != EPrint.End;
 		}
 
 

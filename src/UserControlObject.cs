@@ -476,15 +476,15 @@ namespace Iso
 			FormMoreInfo FormMoreinfotlb = new FormMoreInfo();
 			FormMoreinfotlb.ShowDialog(this);
 			// The window title is rebuilt because the dialog can rename the object.
-			Form.ActiveForm.Text = "Obiekt: \""+FormIso.tObject.tInfo.sName+"\"";
+			this.ParentForm.Text = "Obiekt: \""+FormIso.tObject.tInfo.sName+"\"";
 		}
 
 		private void buttonLocationChange_Click(object sender, System.EventArgs e)
 		{
 			FormLocation FormLocationtl = new FormLocation();
 			FormLocationtl.ShowDialog(this);
-			// The label is refreshed whatever the dialog returned.
-			labelZone.Text = FormIso.tObject.sCountry+" - "+FormIso.tObject.tRegion.sName;
+			// The label and the rows are refreshed whatever the dialog returned.
+			this.Init();
 		}
 
 		private void listViewPartitions_Resize(object sender, System.EventArgs e)

@@ -2,9 +2,7 @@ using System.Collections;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
-using Obliczenia;
 
-using ZWordTable;
 
 namespace Iso.Graph {
     /// <summary>
