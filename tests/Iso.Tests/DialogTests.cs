@@ -105,6 +105,7 @@ namespace Iso.Tests
 		{
 			Ui.Run(() =>
 			{
+				FormIso main = Ui.Start();
 				TObject o = TwoWalls();
 				TPartition wet = (TPartition)o.lPartitions[0], dry = (TPartition)o.lPartitions[1];
 				FormCalculations form = new FormCalculations();
@@ -118,6 +119,7 @@ namespace Iso.Tests
 				Assert.Equal("R = " + FormIso.DoubleToString(dry.fR) + "[m²K/W]", Ui.Get<Label>(panel, "labelGraphR").Text);
 				Assert.Equal(dry.GetSummaryDescription(), Ui.Get<Label>(panel, "labelSummaryDescription").Text);
 				form.Dispose();
+				main.Dispose();
 			});
 		}
 
@@ -126,12 +128,14 @@ namespace Iso.Tests
 		{
 			Ui.Run(() =>
 			{
+				FormIso main = Ui.Start();
 				TwoWalls();
 				FormReport form = new FormReport();
 				form.Show();
 				UserControlObjectReport report = Ui.Get<UserControlObjectReport>(form, "userControlObjectReport");
 				Ui.Answer(() => Ui.Get<Button>(report, "buttonPrint").PerformClick(), Ui.Message("Drukowanie", DialogResult.OK));
 				form.Dispose();
+				main.Dispose();
 			});
 		}
 
@@ -141,13 +145,13 @@ namespace Iso.Tests
 		[Fact]
 		public void ReportPrintsItsSectionsInOrderWithTheContentsLast()
 		{
+			Ui.Run(() => Ui.Start().Dispose());
 			TObject o = TwoWalls();
 			TPrint.lPartition.Clear();
 			TPrint.lPartition.AddRange(o.lPartitions);
 			TPrint.bDescription = true;
 			for (int i = 0; i < 8; i++) TPrint.blDescription[i] = true;
 			for (int i = 0; i < 12; i++) TPrint.bMonth[i] = i == 0 || i == 6;
-			FormIso.printLogo = new Bitmap(204, 79);
 
 			BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Static;
 			FieldInfo section = typeof(TPrint).GetField("ePrint", flags);
