@@ -112,7 +112,7 @@ namespace Iso
 		/// The address passed to the shell is a separate literal from the label text, so both must
 		/// change together.
 		/// </summary>
-		private void linkLabelEmail_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e) { Process.Start( "www.vendor.example" ); }
+		private void linkLabelEmail_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e) { FormIso.OpenDocument( "www.vendor.example" ); }
 		#endregion
 	}
 }

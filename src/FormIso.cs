@@ -473,7 +473,7 @@ namespace Iso
 		/// Relies on sPath holding the install folder, which the constructor sets only when started
 		/// with an argument.
 		/// </summary>
-		private void menuItemHelpIso_Click(object sender, System.EventArgs e) { Process.Start( Stream.TStream.sPath + "NorraTor_help.chm" ); }
+		private void menuItemHelpIso_Click(object sender, System.EventArgs e) { OpenDocument( Stream.TStream.sPath + "NorraTor_help.chm" ); }
 		private void menuItemFileSaveObject_Click(object sender, System.EventArgs e)
 		{
 			// Enabled only while a project is shown, so tObject is set. A project without a file
@@ -548,6 +548,15 @@ namespace Iso
 		#endregion
 
 		#region Methods FormIso
+		/// <summary>
+		/// Hands a file or an address to the desktop's opener. Mono does not shell-open documents,
+		/// so on Linux they go to xdg-open.
+		/// </summary>
+		public static void OpenDocument( string slName )
+		{
+			if( Environment.OSVersion.Platform == PlatformID.Unix ) Process.Start( "xdg-open", "\"" + slName + "\"" );
+			else Process.Start( slName );
+		}
 		/// <summary>
 		/// Trims trailing zeros and then a trailing comma, so only a comma decimal separator is
 		/// removed. With a comma culture, 12.5 gives "12,5000" then "12,5"; 3 gives "3,0000" then
