@@ -62,11 +62,14 @@ namespace Iso.Tests
 		}
 	
 		/// <summary>
-		/// "Dodaj przegrodę": a horizontal-flow wall of three layers picked from the library.
+		/// "Dodaj przegrodę": an empty name warns; then a horizontal-flow wall of three layers picked
+		/// from the library.
 		/// </summary>
 		static TPartition AddWall(FormIso form, UserControlObject view)
 		{
 			Ui.Answer(() => Ui.Get<Button>(view, "buttonPartitionAdd").PerformClick(),
+				f => Ui.Get<Button>(f, "buttonOk").PerformClick(),
+				Ui.Message("Ostrzeżenie", DialogResult.OK),
 				f =>
 				{
 					Ui.Get<TextBox>(f, "textBoxName").Text = "Ściana";
