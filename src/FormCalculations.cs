@@ -113,7 +113,6 @@ namespace Iso
       // FormCalculations
       // 
       this.AutoScaleBaseSize = new System.Drawing.Size(5, 14);
-      this.ClientSize = new System.Drawing.Size(760, 504);
       this.ControlBox = false;
       this.Controls.Add(this.comboBoxPartition);
       this.Controls.Add(this.userControlObjectCalculation);
@@ -124,6 +123,8 @@ namespace Iso
       this.Name = "FormCalculations";
       this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
       this.Text = "Wyniki obliczeń";
+      // Set after the border and the caption, so that Mono keeps the client size.
+      this.ClientSize = new System.Drawing.Size(760, 504);
       this.ResumeLayout(false);
     }
     #endregion

@@ -71,7 +71,6 @@ namespace Iso
 			// FormInfo
 			// 
 			this.AcceptButton = this.buttonOk;
-			this.ClientSize = new System.Drawing.Size(336, 144);
 			this.ControlBox = false;
 			this.Controls.AddRange(new System.Windows.Forms.Control[] {
 																		  this.labelVersion,
@@ -82,6 +81,8 @@ namespace Iso
 			this.Name = "FormInfo";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Informacja o programie";
+			// Set after the border and the caption, so that Mono keeps the client size.
+			this.ClientSize = new System.Drawing.Size(336, 144);
 			this.ResumeLayout(false);
 
 		}

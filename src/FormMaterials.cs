@@ -333,7 +333,6 @@ namespace Iso
 			// FormMaterials
 			// 
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 14);
-			this.ClientSize = new System.Drawing.Size(640, 440);
 			this.ControlBox = false;
 			this.Controls.Add(this.labelGroup);
 			this.Controls.Add(this.comboBoxGroup);
@@ -346,6 +345,8 @@ namespace Iso
 			this.Name = "FormMaterials";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Lista materiałów";
+			// Set after the border and the caption, so that Mono keeps the client size.
+			this.ClientSize = new System.Drawing.Size(640, 440);
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownD)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownLambda)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownMi)).EndInit();

@@ -475,7 +475,6 @@ namespace Iso
 			// FormPartition
 			// 
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 14);
-			this.ClientSize = new System.Drawing.Size(728, 512);
 			this.ControlBox = false;
 			this.Controls.Add(this.labelName);
 			this.Controls.Add(this.textBoxName);
@@ -489,6 +488,8 @@ namespace Iso
 			this.Name = "FormPartition";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Przegroda";
+			// Set after the border and the caption, so that Mono keeps the client size.
+			this.ClientSize = new System.Drawing.Size(728, 512);
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownAdjoinGroundHeight)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownLayerD)).EndInit();
 			this.tabControl.ResumeLayout(false);
