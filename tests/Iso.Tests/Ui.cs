@@ -113,10 +113,16 @@ namespace Iso.Tests
 		public static FormIso Start()
 		{
 			Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\calsabex_mmc\\iso");
+			object install = key.GetValue("iso_install_Gallebex");
 			key.SetValue("iso_install_Gallebex", Folder);
 			key.Close();
 			FormIso.tObject = null;
 			FormIso form = new FormIso();
+			// The machine's own install folder is put back.
+			key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\calsabex_mmc\\iso");
+			if (install != null) key.SetValue("iso_install_Gallebex", install);
+			else key.DeleteValue("iso_install_Gallebex");
+			key.Close();
 			form.Show();
 			Application.DoEvents();
 			return form;
