@@ -43,7 +43,7 @@ namespace Iso
 			this.buttonOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
 			this.buttonOk.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.buttonOk.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.buttonOk.Location = new System.Drawing.Point(232, 112);
+			this.buttonOk.Location = new System.Drawing.Point(232, 136);
 			this.buttonOk.Name = "buttonOk";
 			this.buttonOk.Size = new System.Drawing.Size(96, 23);
 			this.buttonOk.TabIndex = 0;
@@ -54,14 +54,14 @@ namespace Iso
 			this.labelName.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(238)));
 			this.labelName.Location = new System.Drawing.Point(8, 16);
 			this.labelName.Name = "labelName";
-			this.labelName.Size = new System.Drawing.Size(320, 48);
+			this.labelName.Size = new System.Drawing.Size(320, 72);
 			this.labelName.TabIndex = 1;
 			this.labelName.Text = "Gallebex\nAnaliza cieplno-wilgotnościowa przegród budowlanych";
 			this.labelName.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
 			// labelVersion
 			// 
-			this.labelVersion.Location = new System.Drawing.Point(8, 72);
+			this.labelVersion.Location = new System.Drawing.Point(8, 96);
 			this.labelVersion.Name = "labelVersion";
 			this.labelVersion.Size = new System.Drawing.Size(320, 24);
 			this.labelVersion.TabIndex = 2;
@@ -82,7 +82,7 @@ namespace Iso
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Informacja o programie";
 			// Set after the border and the caption, so that Mono keeps the client size.
-			this.ClientSize = new System.Drawing.Size(336, 144);
+			this.ClientSize = new System.Drawing.Size(336, 168);
 			this.ResumeLayout(false);
 
 		}
