@@ -13,30 +13,22 @@ namespace Iso.Tests
 	/// </summary>
 	public class DialogTests
 	{
-		static TMaterial Layer(string name, double d, double lambda, double mi, bool bSd, double sd)
-		{
-			TMaterial m = new TMaterial();
-			m.sName = name; m.fD = d; m.fLambda = lambda; m.fMi = mi; m.bSd = bSd; m.fSd = bSd ? sd : mi * d;
-			return m;
-		}
-
 		/// <summary>
 		/// An object in zone IIIa with a condensing wall (a foil outside) and an open one.
 		/// </summary>
 		static TObject TwoWalls()
 		{
-			if (TCountry.Get("Polska").lRegions.Count == 0) { Ui.CopyData(); TCountry.Init(); }
 			FormIso.tObject = new TObject();
-			FormIso.tObject.tRegion = TRegion.Get("Strefa IIIa", TCountry.Get("Polska"));
+			FormIso.tObject.tRegion = Ui.Zone("Strefa IIIa");
 			FormIso.tPartitionSel = null;
 			string[] names = { "Ściana z folią", "Ściana otwarta" };
 			for (int i = 0; i < 2; i++)
 			{
 				TPartition p = new TPartition();
 				p.sName = names[i]; p.iType = 0; p.iTypeHomogeneous = 1;
-				p.lLayers.Add(Layer("Wełna", 0.15 + i * 0.05, 0.04, 1, false, 0));
-				p.lLayers.Insert(i, Layer("Folia", 0.0002, 0.33, 100000, true, 20));
-				p.lLayers.Add(Layer("Płyta g-k", 0.0125, 0.25, 8, false, 0));
+				p.lLayers.Add(Ui.Layer("Wełna", 0.15 + i * 0.05, 0.04, 1));
+				p.lLayers.Insert(i, Ui.Foil());
+				p.lLayers.Add(Ui.Layer("Płyta g-k", 0.0125, 0.25, 8));
 				p.Calculate();
 				FormIso.tObject.lPartitions.Add(p);
 			}

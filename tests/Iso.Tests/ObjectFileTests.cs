@@ -9,12 +9,11 @@ namespace Iso.Tests
 		[Fact]
 		public void SavedObjectLoadsBackWithTheSameValues()
 		{
-			if (TCountry.Get("Polska").lRegions.Count == 0) { Ui.CopyData(); TCountry.Init(); }
 			TObject o = new TObject();
 			FormIso.tObject = o;
 			o.tInfo.sName = "Dom";
 			o.tInfo.sDescription = "Pierwszy wiersz\r\ndrugi wiersz";
-			o.tRegion = TRegion.Get("Strefa IV", TCountry.Get("Polska"));
+			o.tRegion = Ui.Zone("Strefa IV");
 			TPartition p = new TPartition();
 			p.sName = "Podłoga"; p.iType = 2; p.iTypeOnGround = 1; p.fZoneSecondDimension = 5.5;
 			p.tRegion.fTeta[0] = 18.5; p.tRegion.fFi[0] = 0.6;

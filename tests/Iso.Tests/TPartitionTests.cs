@@ -10,24 +10,8 @@ namespace Iso.Tests
 	{
 		public TPartitionTests()
 		{
-			if (TCountry.Get("Polska").lRegions.Count == 0) { Ui.CopyData(); TCountry.Init(); }
 			FormIso.tObject = new TObject();
-			FormIso.tObject.tRegion = TRegion.Get("Strefa IIIa", TCountry.Get("Polska"));
-		}
-
-		static TMaterial Layer(string name, double d, double lambda, double mi, bool air)
-		{
-			TMaterial m = new TMaterial();
-			m.sName = name; m.fD = d; m.fLambda = lambda; m.fMi = mi; m.bAir = air;
-			m.fSd = air ? 0.01 : mi * d;
-			return m;
-		}
-
-		static TMaterial Foil()
-		{
-			TMaterial m = Layer("Folia", 0.0002, 0.33, 100000, false);
-			m.bSd = true; m.fSd = 20;
-			return m;
+			FormIso.tObject.tRegion = Ui.Zone("Strefa IIIa");
 		}
 
 		/// <summary>
@@ -37,9 +21,9 @@ namespace Iso.Tests
 		{
 			TPartition p = new TPartition();
 			p.iType = type;
-			p.lLayers.Add(Layer("Tynk", 0.015, 0.82, 15, false));
-			p.lLayers.Add(Layer("Powietrze", 0.04, 0.025, 1, true));
-			p.lLayers.Add(Layer("Wełna", 0.1, 0.04, 1, false));
+			p.lLayers.Add(Ui.Layer("Tynk", 0.015, 0.82, 15, false));
+			p.lLayers.Add(Ui.Layer("Powietrze", 0.04, 0.025, 1, true));
+			p.lLayers.Add(Ui.Layer("Wełna", 0.1, 0.04, 1, false));
 			return p;
 		}
 
@@ -90,9 +74,9 @@ namespace Iso.Tests
 		{
 			TPartition p = new TPartition();
 			p.iType = 0; p.iTypeHomogeneous = 1;
-			p.lLayers.Add(Foil());
-			p.lLayers.Add(Layer("Wełna", 0.15, 0.04, 1, false));
-			p.lLayers.Add(Layer("Płyta g-k", 0.0125, 0.25, 8, false));
+			p.lLayers.Add(Ui.Foil());
+			p.lLayers.Add(Ui.Layer("Wełna", 0.15, 0.04, 1, false));
+			p.lLayers.Add(Ui.Layer("Płyta g-k", 0.0125, 0.25, 8, false));
 			p.Calculate();
 			Assert.Single(p.lFaces);
 			Assert.Equal(1, ((TFace)p.lFaces[0]).iIndex);
@@ -105,9 +89,9 @@ namespace Iso.Tests
 		{
 			TPartition p = new TPartition();
 			p.iType = 0; p.iTypeHomogeneous = 1;
-			p.lLayers.Add(Layer("Wełna", 0.15, 0.04, 1, false));
-			p.lLayers.Add(Foil());
-			p.lLayers.Add(Layer("Płyta g-k", 0.0125, 0.25, 8, false));
+			p.lLayers.Add(Ui.Layer("Wełna", 0.15, 0.04, 1, false));
+			p.lLayers.Add(Ui.Foil());
+			p.lLayers.Add(Ui.Layer("Płyta g-k", 0.0125, 0.25, 8, false));
 			p.Calculate();
 			Assert.Empty(p.lFaces);
 			Assert.True(p.WillEvaporation());
@@ -119,9 +103,9 @@ namespace Iso.Tests
 		{
 			TPartition p = new TPartition();
 			p.iType = 2; p.iTypeOnGround = 0;
-			p.lLayers.Add(Layer("Beton", 0.2, 1.7, 100, false));
-			p.lLayers.Add(Layer("Styropian", 0.12, 0.038, 60, false));
-			p.lLayers.Add(Layer("Jastrych", 0.05, 1, 50, false));
+			p.lLayers.Add(Ui.Layer("Beton", 0.2, 1.7, 100, false));
+			p.lLayers.Add(Ui.Layer("Styropian", 0.12, 0.038, 60, false));
+			p.lLayers.Add(Ui.Layer("Jastrych", 0.05, 1, 50, false));
 			p.Calculate();
 			Assert.Single(p.lFaces);
 			Assert.True(p.WillEvaporation());

@@ -129,6 +129,36 @@ namespace Iso.Tests
 		}
 
 		/// <summary>
+		/// A Polish climate zone, the shipped zones read once.
+		/// </summary>
+		public static TRegion Zone(string name)
+		{
+			if (TCountry.Get("Polska").lRegions.Count == 0) { CopyData(); TCountry.Init(); }
+			return TRegion.Get(name, TCountry.Get("Polska"));
+		}
+
+		/// <summary>
+		/// A layer whose Sd follows from µ and d (0.01 for an air layer).
+		/// </summary>
+		public static TMaterial Layer(string name, double d, double lambda, double mi, bool air = false)
+		{
+			TMaterial m = new TMaterial();
+			m.sName = name; m.fD = d; m.fLambda = lambda; m.fMi = mi; m.bAir = air;
+			m.fSd = air ? 0.01 : mi * d;
+			return m;
+		}
+
+		/// <summary>
+		/// A vapour barrier foil given by its Sd of 20 m.
+		/// </summary>
+		public static TMaterial Foil()
+		{
+			TMaterial m = Layer("Folia", 0.0002, 0.33, 100000);
+			m.bSd = true; m.fSd = 20;
+			return m;
+		}
+
+		/// <summary>
 		/// A copy of the shipped data files in a folder of its own, made the program's folder.
 		/// </summary>
 		public static string CopyData()
