@@ -533,7 +533,7 @@ namespace Iso
 			iPosY += 10;
 
 			k = (int)DrawString(g, "Całkowity opór cieplny przegrody: ", fReportData, rPage.X, iPosY).Width;
-			iPosY += (int)DrawString(g, "R = " + FormIso.DoubleToString(tPartition.fR) + " [W/m²K]", fReportDataBold, rPage.X + k, iPosY).Height;
+			iPosY += (int)DrawString(g, "R = " + FormIso.DoubleToString(tPartition.fR) + " [m²K/W]", fReportDataBold, rPage.X + k, iPosY).Height;
 
 			k = (int)DrawString(g, "Współczynnik przenikania ciepła przegrody: ", fReportData, rPage.X, iPosY).Width;
 			iPosY += (int)DrawString(g, "U = " + FormIso.DoubleToString(tPartition.fU) + " [W/m²K]", fReportDataBold, rPage.X + k, iPosY).Height + 10;
