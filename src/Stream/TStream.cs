@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Text;
 using System.IO;
+using System.Globalization;
 
 namespace Stream
 {
@@ -211,16 +212,15 @@ namespace Stream
         //Получить значение вещественное
         public float GetFloat(int ilIndex)
         {
-            // Dots become commas before parsing, so this parse relies on a culture whose decimal
-            // separator is a comma.
-            return float.Parse(lList[ilIndex].ToString().Replace(".", ","));
+            // Commas become dots before an invariant parse, so values written with either decimal
+            // separator load the same under any culture.
+            return float.Parse(lList[ilIndex].ToString().Replace(",", "."), CultureInfo.InvariantCulture);
         }
         //Получить значение вещественное
         public double GetDouble(int ilIndex)
         {
-            // Same comma assumption as GetFloat; values written with ToString under such a culture
-            // round-trip, for example 1.5 saved as "1,5".
-            return double.Parse(lList[ilIndex].ToString().Replace(".", ","));
+            // Same rule as GetFloat; for example 1.5 saved as "1,5" or "1.5" loads as 1.5.
+            return double.Parse(lList[ilIndex].ToString().Replace(",", "."), CultureInfo.InvariantCulture);
         }
         //Получить значение логическое
         public bool GetBool(int ilIndex)
@@ -291,9 +291,9 @@ namespace Stream
                 if (sTmp == "") continue; //В строке ничего
                 sLine = sTmp; //Есть строка
                 //Есть отступ в начале?
-                if (sIndent != "") sLine = sLine.TrimStart(char.Parse(sIndent));
+                if (sIndent != "") sLine = sLine.TrimStart(sIndent.ToCharArray());
                 //Распилить текст на кусочки
-                string[] s = sLine.Split(char.Parse(sSeparator));
+                string[] s = sLine.Split(new string[] { sSeparator }, StringSplitOptions.None);
                 // A line whose second field is "{" opens a struct; a lone "}" closes one; anything
                 // else is a data line.
                 if (s.Length > 1 && s[1] == "{") CreateStruct(s[0]); //Новая структура
@@ -352,6 +352,6 @@ namespace Stream
             sSeparator = slSeparator; //Разрелитель значений, по умолчанию табуляция
         }
         //Очистить список
-        public void Clear() { lTree.Clear(); }
+        public void Clear() { lTree.Clear(); lList.Clear(); }
     }
 }

@@ -1,4 +1,6 @@
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using Stream;
 using Xunit;
 
@@ -36,6 +38,39 @@ namespace Iso.Tests
 			Tree().Save(file);
 			Assert.Contains("\tLayer\t{", File.ReadAllText(file));
 			AssertTree(new TStream(file));
+		}
+
+		/// <summary>
+		/// A file written where the decimal separator is a dot loads the same values.
+		/// </summary>
+		[Fact]
+		public void NumbersLoadTheSameUnderADotCulture()
+		{
+			string file = Path.GetTempFileName();
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+			try
+			{
+				Tree().Save(file);
+				AssertTree(new TStream(file));
+			}
+			finally { Thread.CurrentThread.CurrentCulture = culture; }
+		}
+
+		/// <summary>
+		/// A second Load replaces the tree, and an indent of several characters is taken off.
+		/// </summary>
+		[Fact]
+		public void LoadReplacesTheTreeAndTakesAnyIndent()
+		{
+			string file = Path.GetTempFileName();
+			TStream written = Tree();
+			written.Set("  ", "|");
+			written.Save(file);
+			TStream t = new TStream(file, "  ", "|");
+			t.Load(file);
+			Assert.Single(t.lList);
+			AssertTree(t);
 		}
 
 		[Fact]
