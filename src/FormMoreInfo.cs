@@ -889,6 +889,7 @@ namespace Iso
 				// Setting None keeps the dialog open after the warning so the user can type a
 				// name.
 				DialogResult = DialogResult.None;
+				return;
 			}
 			else DialogResult = DialogResult.OK;
 

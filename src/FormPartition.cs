@@ -1,7 +1,6 @@
 namespace Iso
 {
 	using System;
-	using System.Collections;
 	using System.Drawing;
 	using System.ComponentModel;
 	using System.Windows.Forms;
@@ -61,8 +60,6 @@ namespace Iso
 
 			tPartition = tlPartition;
 			tEdit.Copy(tPartition);
-			tEdit.lLayers = new ArrayList();
-			foreach (TMaterial tMaterial in tPartition.lLayers) tEdit.lLayers.Add(new TMaterial(tMaterial));
 
 			textBoxName.Text = tEdit.sName;
 			ucptHomogeneous.Init(tEdit);

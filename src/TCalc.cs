@@ -138,14 +138,14 @@ namespace Iso
 
         /// <summary>
         /// When the inside-outside difference is under 0.1, the denominator is forced to ±0.1 to
-        /// avoid dividing by near zero. The sign follows flTetaI, not the difference. For example,
+        /// avoid dividing by near zero. The sign follows the difference. For example,
         /// 19, 20 and 0 give 19/20 = 0.95.
         /// </summary>
         public static double TemperatureFactor(double flTetaSi, double flTetaI, double flTetaE)
         {
             double flDenominator = flTetaI - flTetaE;
             if (System.Math.Abs(flTetaI - flTetaE) < 0.1) 
-                if (flTetaI >= 0) flDenominator = 0.1; else flDenominator = -0.1;
+                if (flDenominator >= 0) flDenominator = 0.1; else flDenominator = -0.1;
             return (flTetaSi - flTetaE) / flDenominator;
         }
 

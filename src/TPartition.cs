@@ -68,19 +68,20 @@ namespace Iso
             iMoisturePressureDimension = tlPartition.iMoisturePressureDimension;
             tlPartition.tRegion.fTeta.CopyTo( tRegion.fTeta, 0 );
             tlPartition.tRegion.fFi.CopyTo( tRegion.fFi, 0 );
-            // Layers are shared by reference, not copied. Editing one partition's layers changes
-            // the other's.
-            lLayers = tlPartition.lLayers;
+            // Each layer is copied, so editing one partition's layers leaves the other's alone.
+            lLayers = new ArrayList();
+            foreach( TMaterial tMaterial in tlPartition.lLayers ) lLayers.Add( new TMaterial( tMaterial ) );
         }
 
  
         public bool WillEvaporation()
         {
-            // With no condensing faces, the partition counts as drying out.
+            // With no condensing faces, the partition counts as drying out; otherwise every face
+            // must dry out.
             if( lFaces.Count==0 ) return true;
             foreach( TFace face in lFaces )
-                if( face.bEvaporation ) return true;
-            return false;
+                if( !face.bEvaporation ) return false;
+            return true;
         }
 
         public void Calculate() 
@@ -405,13 +406,13 @@ namespace Iso
                 // outward; the removed part is kept in lLayersRoofCalc.
                 lLayersCalc.RemoveRange( 0, lLayersRoofCalc.Count-1 );
                 double fLastSd=0;
-                // Cumulative Sd must be rebuilt from the new first layer. fSdTotal is not
-                // recomputed here and still includes the removed layers.
+                // Cumulative Sd and fSdTotal must be rebuilt from the new first layer.
                 foreach( TMaterial tlp in lLayersCalc )
                 {
                     fLastSd += tlp.fSd;
                     tlp.fSdn = fLastSd;
                 }
+                fSdTotal = fLastSd;
             }
         }
 

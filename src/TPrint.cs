@@ -87,6 +87,7 @@ namespace Iso
 				// The preview renders through the same handlers, so BeginPrint resets the state
 				// before the pages are drawn.
 				d.ShowDialog(Form.ActiveForm);
+				d.Dispose();
 			}
 		}
 
@@ -176,7 +177,11 @@ namespace Iso
 						tPartition.Calculate();
                     }
 					else
+					{
+						// With no partition the report ends after the title page.
 						ePrint = EPrint.End;
+						break;
+					}
 
 					// The description section belongs to the whole object. It is reached from
 					// Title only, so it prints once per report, not once per partition.
@@ -262,6 +267,9 @@ namespace Iso
 		static void PrintDescription(Graphics g)
 		{
 			PrintPageIndex(g);
+			// A page that the description starts without its heading takes its first block even
+			// when that block is taller than the page, so such a block cannot hold the report.
+			bool blPageEmpty = blPrintedDescriptionTitle;
 
 			// The section heading is drawn only once, even when the description runs over several
 			// pages. Its page number is stored in lContent for the table of contents.
@@ -282,9 +290,10 @@ namespace Iso
 				if (g.MeasureString("Nazwa obiektu:", fReportSubSection, rPage.Width).Height + 
                     g.MeasureString(FormIso.tObject.tInfo.sName, fReportData, rPage.Width).Height + 
                     g.MeasureString("Opis obiektu:", fReportSubSection, rPage.Width).Height + 
-                    g.MeasureString(FormIso.tObject.tInfo.sDescription, fReportData, rPage.Width).Height + iPosY < rPage.Bottom)
+                    g.MeasureString(FormIso.tObject.tInfo.sDescription, fReportData, rPage.Width).Height + iPosY < rPage.Bottom || blPageEmpty)
 				{
 					blPrintedDescription[0] = true;
+					blPageEmpty = false;
 
 					iPosY += (int)DrawString(g, "Nazwa obiektu:", fReportSubSection, rPage.X, iPosY).Height;
 					iPosY += (int)DrawString(g, FormIso.tObject.tInfo.sName, fReportData, rPage.X + iPageTabulatorLeft, iPosY).Height + 5;
@@ -304,9 +313,10 @@ namespace Iso
 					g.MeasureString("Miejscowość: " + FormIso.tObject.tInfo.sPlace, fReportData, rPage.Width).Height + 
                     g.MeasureString("Ulica (osiedle) nr budynku: " + FormIso.tObject.tInfo.sAdress, fReportData, rPage.Width).Height + 
                     g.MeasureString("Nr działki: " + FormIso.tObject.tInfo.sParceNumber, fReportData, rPage.Width).Height + 
-                    g.MeasureString("Obręb: " + FormIso.tObject.tInfo.sGrounds, fReportData, rPage.Width).Height + iPosY < rPage.Bottom)
+                    g.MeasureString("Obręb: " + FormIso.tObject.tInfo.sGrounds, fReportData, rPage.Width).Height + iPosY < rPage.Bottom || blPageEmpty)
 				{
 					blPrintedDescription[1] = true;
+					blPageEmpty = false;
 
 					iPosY += (int)DrawString(g, "Adres inwestycji:", fReportSubSection, rPage.X, iPosY).Height;
 					iPosY += (int)DrawString(g, "Województwo: " + FormIso.tObject.tInfo.sProvince, fReportData, rPage.X + iPageTabulatorLeft, iPosY).Height;
@@ -325,9 +335,10 @@ namespace Iso
 				if(blPrintedTest) iPosY += 10;
 			
 			if(blDescription[2] && !blPrintedDescription[2])
-				if (g.MeasureString("Nazwa inwestora:", fReportSubSection, rPage.Width).Height + g.MeasureString(FormIso.tObject.tInfo.sInvestor, fReportData, rPage.Width).Height + iPosY < rPage.Bottom)
+				if (g.MeasureString("Nazwa inwestora:", fReportSubSection, rPage.Width).Height + g.MeasureString(FormIso.tObject.tInfo.sInvestor, fReportData, rPage.Width).Height + iPosY < rPage.Bottom || blPageEmpty)
 				{
 					blPrintedDescription[2] = true;
+					blPageEmpty = false;
 
 					iPosY += (int)DrawString(g, "Nazwa inwestora:", fReportSubSection, rPage.X, iPosY).Height;
 					iPosY += (int)DrawString(g, FormIso.tObject.tInfo.sInvestor, fReportData, rPage.X + iPageTabulatorLeft, iPosY).Height;
@@ -336,9 +347,10 @@ namespace Iso
 				else return;
 
 			if(blDescription[3] && !blPrintedDescription[3])
-				if (g.MeasureString("Adres inwestora:", fReportSubSection, rPage.Width).Height + g.MeasureString(FormIso.tObject.tInfo.sInvestorAdress, fReportData, rPage.Width).Height + iPosY < rPage.Bottom)
+				if (g.MeasureString("Adres inwestora:", fReportSubSection, rPage.Width).Height + g.MeasureString(FormIso.tObject.tInfo.sInvestorAdress, fReportData, rPage.Width).Height + iPosY < rPage.Bottom || blPageEmpty)
 				{
 					blPrintedDescription[3] = true;
+					blPageEmpty = false;
 						
 					iPosY += (int)DrawString(g, "Adres inwestora:", fReportSubSection, rPage.X, iPosY).Height;
 					iPosY += (int)DrawString(g, FormIso.tObject.tInfo.sInvestorAdress, fReportData, rPage.X + iPageTabulatorLeft, iPosY).Height;
@@ -350,9 +362,10 @@ namespace Iso
 				if(blPrintedTest) iPosY += 10;
 
 			if(blDescription[4] && !blPrintedDescription[4])
-				if (g.MeasureString("Nazwa jednostki projektowej:", fReportSubSection, rPage.Width).Height + g.MeasureString(FormIso.tObject.tInfo.sUnitProjectName, fReportData, rPage.Width).Height + iPosY < rPage.Bottom)
+				if (g.MeasureString("Nazwa jednostki projektowej:", fReportSubSection, rPage.Width).Height + g.MeasureString(FormIso.tObject.tInfo.sUnitProjectName, fReportData, rPage.Width).Height + iPosY < rPage.Bottom || blPageEmpty)
 				{
 					blPrintedDescription[4] = true;
+					blPageEmpty = false;
 						
 					iPosY += (int)DrawString(g, "Nazwa jednostki projektowej:", fReportSubSection, rPage.X, iPosY).Height;
 					iPosY += (int)DrawString(g, FormIso.tObject.tInfo.sUnitProjectName, fReportData, rPage.X + iPageTabulatorLeft, iPosY).Height;
@@ -361,9 +374,10 @@ namespace Iso
 				else return;
 
 			if(blDescription[5] && !blPrintedDescription[5])
-				if (g.MeasureString("Adres jednostki projektowej:", fReportSubSection, rPage.Width).Height + g.MeasureString(FormIso.tObject.tInfo.sUnitProjectAdress, fReportData, rPage.Width).Height + iPosY < rPage.Bottom)
+				if (g.MeasureString("Adres jednostki projektowej:", fReportSubSection, rPage.Width).Height + g.MeasureString(FormIso.tObject.tInfo.sUnitProjectAdress, fReportData, rPage.Width).Height + iPosY < rPage.Bottom || blPageEmpty)
 				{
 					blPrintedDescription[5] = true;
+					blPageEmpty = false;
 						
 					iPosY += (int)DrawString(g, "Adres jednostki projektowej:", fReportSubSection, rPage.X, iPosY).Height;
 					iPosY += (int)DrawString(g, FormIso.tObject.tInfo.sUnitProjectAdress, fReportData, rPage.X + iPageTabulatorLeft, iPosY).Height;
@@ -386,9 +400,10 @@ namespace Iso
 							g.MeasureString("Projektant 2: " + FormIso.tObject.tInfo.sDesignerSecond, fReportData, rPage.Width).Height +
 							g.MeasureString("Zakres opracowania/specjalność: " + FormIso.tObject.tInfo.sDesignerSecondSpecjality, fReportData, rPage.Width).Height +
 							g.MeasureString("Nr uprawnień: " + FormIso.tObject.tInfo.sDesignerSecondRightNumber, fReportData, rPage.Width).Height +
-							g.MeasureString("Data: " + FormIso.tObject.tInfo.sDesignerSecondData, fReportData, rPage.Width).Height + iPosY < rPage.Bottom)
+							g.MeasureString("Data: " + FormIso.tObject.tInfo.sDesignerSecondData, fReportData, rPage.Width).Height + iPosY < rPage.Bottom || blPageEmpty)
 						{
 							blPrintedDescription[6] = true;
+							blPageEmpty = false;
 
 							iPosY += (int)DrawString(g, "Projektanci:", fReportSubSection, rPage.X, iPosY).Height;
 
@@ -426,9 +441,10 @@ namespace Iso
 							g.MeasureString("Opracował 2: " + FormIso.tObject.tInfo.sElaborationSecond, fReportData, rPage.Width).Height +
 							g.MeasureString("Uprawnienia budowlane nr: " + FormIso.tObject.tInfo.sElaborationNumberSecond, fReportData, rPage.Width).Height +
 							g.MeasureString("Opracował 3: " + FormIso.tObject.tInfo.sElaborationThird, fReportData, rPage.Width).Height +
-							g.MeasureString("Uprawnienia budowlane nr: " + FormIso.tObject.tInfo.sElaborationNumberThird, fReportData, rPage.Width).Height + iPosY < rPage.Bottom)
+							g.MeasureString("Uprawnienia budowlane nr: " + FormIso.tObject.tInfo.sElaborationNumberThird, fReportData, rPage.Width).Height + iPosY < rPage.Bottom || blPageEmpty)
 						{
 							blPrintedDescription[7] = true;
+							blPageEmpty = false;
 
 							iPosY += (int)DrawString(g, "Opracowanie:", fReportSubSection, rPage.X, iPosY).Height;
 
@@ -621,7 +637,7 @@ namespace Iso
 					Graph.ZGraphColumn.sGraphTitle = "Zakumulowana ilość wilgoci";
 					Graph.ZGraphColumn.DrawGraph(g, tPartition, false, new Size(rPage.Width, 372), new Point(rPage.Left, iPosY));
 					iPosY += 372;
-					DrawStringCenter(g, "Rys." + iPartition + ".2.2 Wykres wilgoci", fReportData, iPosY);
+					DrawStringCenter(g, "Rys." + iPartition + ".2.3 Wykres wilgoci", fReportData, iPosY);
 				}
 				iPrintDataCondensation = 3;
 

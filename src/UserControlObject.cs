@@ -432,6 +432,8 @@ namespace Iso
 
 		private void UpdatePartition(TPartition tlPartition, ListViewItem listViewItem)
 		{
+			// Calculate runs before the row text is written, so the cells show the new values.
+			tlPartition.Calculate();
 			listViewItem.SubItems[0].Text = tlPartition.sName;
 			if (tlPartition.fRsiCalc > tlPartition.fRsiCritical && tlPartition.WillEvaporation())
 			{
@@ -449,9 +451,6 @@ namespace Iso
 			listViewItem.SubItems[5].Text = FormIso.DoubleToString(tlPartition.fRsiCritical);
 			if (tlPartition.WillEvaporation()) listViewItem.SubItems[6].Text = "Wyparuje";
 			else listViewItem.SubItems[6].Text = "Nie wyparuje";
-			// Calculate runs after the row text is written, so the cells show the values the
-			// partition held before this call.
-			tlPartition.Calculate();
 		}
 
 		private void EditParticle()

@@ -1030,8 +1030,12 @@ namespace Iso
 					SolidBrush objSolidBrush = new SolidBrush(System.Drawing.Color.Black);
 					// The title is painted inside the picture, so it scrolls with the table, and
 					// the separate label stays hidden.
-					Iso.Graph.ZGraph.DrawStringCenter(e.Graphics,"Tabela rozkładu temperatury i ciśnienia pary wodnej",objFont,objSolidBrush,pictureBoxCondensation.Size.Width,20,0,0,new Pen(System.Drawing.Color.Transparent),"Center");
+					Pen objPen = new Pen(System.Drawing.Color.Transparent);
+					Iso.Graph.ZGraph.DrawStringCenter(e.Graphics,"Tabela rozkładu temperatury i ciśnienia pary wodnej",objFont,objSolidBrush,pictureBoxCondensation.Size.Width,20,0,0,objPen,"Center");
 					Iso.Graph.ZGraphTableTwoTable.DrawTable(e.Graphics,tPartition,comboBoxGraphDetailsMonth.SelectedIndex,pictureBoxCondensation.Size,new Point(0,40),false);
+					objFont.Dispose();
+					objSolidBrush.Dispose();
+					objPen.Dispose();
 
 
 				}

@@ -155,9 +155,8 @@ namespace Iso.Graph
 
         /// <summary>
         /// Cuts the current-culture text after the decimal comma, keeping ilPrecision-1 digits,
-        /// e.g. 3,14159 with precision 3 gives "3,14". With a culture that writes a decimal point,
-        /// or a whole number with no comma, IndexOf returns -1 and the cut begins at the start of
-        /// the text.
+        /// e.g. 3,14159 with precision 3 gives "3,14". A text with no comma, or with fewer digits,
+        /// is returned whole.
         /// </summary>
         public static string GetFloat2StringPrecision(float flValue, int ilPrecision)
         {
@@ -168,7 +167,8 @@ namespace Iso.Graph
             if (flValue == 0)
                 slValue = "0,0000000000000";
 
-            return slValue.Substring(0, slValue.IndexOf(",") + ilPrecision);
+            if (slValue.IndexOf(",") == -1) return slValue;
+            return slValue.Substring(0, Math.Min(slValue.Length, slValue.IndexOf(",") + ilPrecision));
         }
 
 

@@ -49,12 +49,12 @@ namespace Iso.Graph
                 lFaceIndex.Add(" " + tlFace1.iIndex.ToString() + " ");
             }
 
-            // Max starts at 0 and min at the first value, so the value range always takes in zero
-            // or lies above it; the zero axis drawn later relies on this.
+            // Max starts at 0 and min at the first drawn value or 0, whichever is lower, so the value
+            // range always takes in zero; the zero axis drawn later relies on this.
             double dColumnDMax = 0f;
             double dColumnDMin = 0f;
 
-            dColumnDMin = ((TCondensation)tlPartition.lCondensation[0]).lCond[((TFace)tlPartition.lFaces[0]).iIndex].fG;
+            dColumnDMin = Math.Min(0, blDrawG ? ((TCondensation)tlPartition.lCondensation[0]).lCond[((TFace)tlPartition.lFaces[0]).iIndex].fG : ((TCondensation)tlPartition.lCondensation[0]).lCond[((TFace)tlPartition.lFaces[0]).iIndex].fM);
 
             double zzz;
             for (int i = 0; i < 12; i++)
@@ -89,8 +89,8 @@ namespace Iso.Graph
             int iy1 = (int)(ih - (dFactor + 0.05) * ih) + offset.Y;
             int ilwidth2 = ix1 - ix0;
             int ilheight2 = iy1 - iy0;
-            // If every value is equal the range is zero, dFactor2 becomes infinite and the bar
-            // geometry is not finite.
+            // If every value is zero the range is zero, and dFactor2 is then 0, so the bars lie on
+            // the axis.
             double ydiff = dColumnDMax - dColumnDMin;
 
             // Pads the range by 10% at each end so the tallest and deepest bars stay clear of the
@@ -98,7 +98,7 @@ namespace Iso.Graph
             dColumnDMin = (float)(dColumnDMin - 0.1 * ydiff);
             dColumnDMax = (float)(dColumnDMax + 0.1 * ydiff);
             double vff2 = dColumnDMax - dColumnDMin;
-            double dFactor2 = ilheight2 / vff2;
+            double dFactor2 = vff2 == 0 ? 0 : ilheight2 / vff2;
             float flFontSize = 8;
 
             // Picks the largest font size from 8 down to 1 for which the Y-axis title at size+2

@@ -132,7 +132,9 @@ public class ZGraphLine
     	// margin. If none fits, the size stays 8.
     	for(int j=8; j>0; j--)
     	{
-    		SizeF size2 = g.MeasureString(sGraphOpisY, new Font(fontGraph, j));
+    		Font fontTest = new Font(fontGraph, j);
+    		SizeF size2 = g.MeasureString(sGraphOpisY, fontTest);
+    		fontTest.Dispose();
     		
     		if(ilPosX1 > (int)size2.Width)
     		{
@@ -141,9 +143,18 @@ public class ZGraphLine
     		}
     	}
     	
+    	// Pens, brushes and fonts are made once for the whole chart and released at its end.
+    	Pen penGray = new Pen(Color.Gray, 1);
+    	Pen penWhite = new Pen(Color.White, 1);
+    	Pen penBlack = new Pen(Color.Black, 1);
+    	SolidBrush brushBlack = new SolidBrush(Color.Black);
+    	SolidBrush brushBand = new SolidBrush(Color.White);
+    	Font fontData = new Font(fontGraph, flFontSize);
+    	Font fontBold = new Font(fontGraph, flFontSize, FontStyle.Bold);
+
     	//OBRYS
-     	 ZGraph.DrawLinePrzerywana(g, new Pen(Color.Gray, 1), new Pen(Color.White, 1), 3, 3, ilPosX1, ilPosY1-30, ilPosX1, ilPosY2+40);
-    	 ZGraph.DrawLinePrzerywana(g, new Pen(Color.Gray, 1), new Pen(Color.White, 1), 3, 3, ilPosX2, ilPosY1-30, ilPosX2, ilPosY2+40);
+     	 ZGraph.DrawLinePrzerywana(g, penGray, penWhite, 3, 3, ilPosX1, ilPosY1-30, ilPosX1, ilPosY2+40);
+    	 ZGraph.DrawLinePrzerywana(g, penGray, penWhite, 3, 3, ilPosX2, ilPosY1-30, ilPosX2, ilPosY2+40);
     	
     	//KRESKI NA OSI OX (+ Kedry)
     	double dSdSuma = dPosXMax;
@@ -159,13 +170,14 @@ public class ZGraphLine
     		
     		// Band colours cycle through 12 entries of lColorRectangle, so that list must hold at
     		// least 12 colours.
-    		g.FillRectangle(new SolidBrush((Color)ZGraph.lColorRectangle[(i-1)%12]),
+    		brushBand.Color = (Color)ZGraph.lColorRectangle[(i-1)%12];
+    		g.FillRectangle(brushBand,
 			                                 (float)((dPosXMin*dElementX) + ilPosX1),
 			                                 ilPosY1,
 			                                 (float)((dPosXMax*dElementX) + ilPosX1 - ((dPosXMin*dElementX) + ilPosX1)),
 			                                 ilWysokosc);
     		
-    		g.DrawRectangle(new Pen(Color.Gray, 1), (float)((dPosXMin*dElementX) + ilPosX1),
+    		g.DrawRectangle(penGray, (float)((dPosXMin*dElementX) + ilPosX1),
     					                             ilPosY1,
     					                             (float)((dPosXMax*dElementX) + ilPosX1 - ((dPosXMin*dElementX) + ilPosX1)),
     					                             ilWysokosc);
@@ -175,8 +187,8 @@ public class ZGraphLine
     	
     	// Labels the 0 Sd tick at the left edge. Text is centred on the bold width, while the text
     	// itself is drawn regular.
-    	g.DrawString((dPosXMax).ToString(sDanePrecision), new Font(fontGraph, flFontSize), new SolidBrush(System.Drawing.Color.Black),
-                       (float)((dPosXMax*dElementX) + ilPosX1) - g.MeasureString((dPosXMax).ToString(sDanePrecision), new Font(fontGraph, flFontSize, FontStyle.Bold)).Width/2,
+    	g.DrawString((dPosXMax).ToString(sDanePrecision), fontData, brushBlack,
+                       (float)((dPosXMax*dElementX) + ilPosX1) - g.MeasureString((dPosXMax).ToString(sDanePrecision), fontBold).Width/2,
                        (float)(ilPosY2 + (0.01*ilWysokosc)) + 1);
     	
     	dPosXMax = ((TMaterial)tlPartition.lLayersCalc[0]).fSd; //ustawiamy druga krawedz
@@ -190,20 +202,20 @@ public class ZGraphLine
     		// boundaries go on the lower row with a dashed leader line.
     		if(i%2 == 0)
     		{
-    			g.DrawString((dPosXMax).ToString(sDanePrecision), new Font(fontGraph, flFontSize), new SolidBrush(System.Drawing.Color.Black),
-    			             (float)((dPosXMax*dElementX) + ilPosX1) - g.MeasureString((dPosXMax).ToString(sDanePrecision), new Font(fontGraph, flFontSize, FontStyle.Bold)).Width/2,
+    			g.DrawString((dPosXMax).ToString(sDanePrecision), fontData, brushBlack,
+    			             (float)((dPosXMax*dElementX) + ilPosX1) - g.MeasureString((dPosXMax).ToString(sDanePrecision), fontBold).Width/2,
     			             (float)(ilPosY2 + (0.01*ilWysokosc)) + 1);
     		}else{
-    			ZGraph.DrawLinePrzerywana(g, new Pen(Color.Black, 1), new Pen(Color.White, 1), 3, 3,
+    			ZGraph.DrawLinePrzerywana(g, penBlack, penWhite, 3, 3,
     			                          (float)((dPosXMax*dElementX) + ilPosX1), ilPosY2, 
-    			                          (float)((dPosXMax*dElementX) + ilPosX1), ilPosY2 + 2 + g.MeasureString((dPosXMax).ToString(sDanePrecision), new Font(fontGraph, flFontSize, FontStyle.Bold)).Height); 
+    			                          (float)((dPosXMax*dElementX) + ilPosX1), ilPosY2 + 2 + g.MeasureString((dPosXMax).ToString(sDanePrecision), fontBold).Height); 
     			
-    			g.DrawString((dPosXMax).ToString(sDanePrecision), new Font(fontGraph, flFontSize), new SolidBrush(System.Drawing.Color.Black),
-    			             (float)((dPosXMax*dElementX) + ilPosX1) - g.MeasureString((dPosXMax).ToString(sDanePrecision), new Font(fontGraph, flFontSize, FontStyle.Bold)).Width/2,
-    			             (float)(ilPosY2 + (0.01*ilWysokosc) + 1 + g.MeasureString((dPosXMax).ToString(sDanePrecision), new Font(fontGraph, flFontSize, FontStyle.Bold)).Height));
+    			g.DrawString((dPosXMax).ToString(sDanePrecision), fontData, brushBlack,
+    			             (float)((dPosXMax*dElementX) + ilPosX1) - g.MeasureString((dPosXMax).ToString(sDanePrecision), fontBold).Width/2,
+    			             (float)(ilPosY2 + (0.01*ilWysokosc) + 1 + g.MeasureString((dPosXMax).ToString(sDanePrecision), fontBold).Height));
     		}
     		
-   			g.DrawLine(new Pen(Color.Black, 1), (float)((dPosXMax*dElementX) + ilPosX1),
+   			g.DrawLine(penBlack, (float)((dPosXMax*dElementX) + ilPosX1),
     				  ilPosY2, (float)((dPosXMax*dElementX) + ilPosX1),
     				  ilPosY2+5);
     	}
@@ -214,44 +226,48 @@ public class ZGraphLine
     		// Six ticks from the padded minimum, spaced by dWsp_Y/5. Example: range 400..2400
     		// gives ticks 200, 600, ... 2200, and the tick spacing is narrower than the padded
     		// span.
-    		g.DrawLine(new Pen(Color.Black, 1), ilPosX1 - 5,
+    		g.DrawLine(penBlack, ilPosX1 - 5,
     		           (float)(ilPosY2 - dWsp_Y/5 * i * dElementY),
     		           (float)ilPosX1,
     		           (float)(ilPosY2 - dWsp_Y/5 * i * dElementY));
   		
-    		g.DrawString( ((int)(dPosYMinGr + dWsp_Y/5 * i)).ToString(), new Font(fontGraph,flFontSize), new SolidBrush(Color.Black),
-                       (float) (ilPosX1 - g.MeasureString( ((int)(dPosYMinGr + dWsp_Y/5 * i)).ToString(), new Font(fontGraph, flFontSize, FontStyle.Bold)).Width - 0.05*ilPosX1),
-                       (float)(ilPosY2 - dWsp_Y/5 * i * dElementY - g.MeasureString(((int)(dPosYMinGr + dWsp_Y/5 * i)).ToString(), new Font(fontGraph, flFontSize, FontStyle.Bold)).Height/2));
+    		g.DrawString( ((int)(dPosYMinGr + dWsp_Y/5 * i)).ToString(), fontData, brushBlack,
+                       (float) (ilPosX1 - g.MeasureString( ((int)(dPosYMinGr + dWsp_Y/5 * i)).ToString(), fontBold).Width - 0.05*ilPosX1),
+                       (float)(ilPosY2 - dWsp_Y/5 * i * dElementY - g.MeasureString(((int)(dPosYMinGr + dWsp_Y/5 * i)).ToString(), fontBold).Height/2));
     	}
     	Color color;
     	
     	color = Color.Blue;
+    	Pen penColor = new Pen(color, 1);
+    	SolidBrush brushColor = new SolidBrush(color);
     	dPosXMax = ((TMaterial)tlPartition.lLayersCalc[0]).fSd;
     	
     	// The actual pressure is drawn as one straight line from the layer-0 boundary to the full
     	// thickness, between its minimum and maximum. It does not follow lPn point by point.
-    	g.DrawLine(new Pen(color, 1), (float)((dPosXMax*dElementX) + ilPosX1),
+    	g.DrawLine(penColor, (float)((dPosXMax*dElementX) + ilPosX1),
     		           (float)(ilPosY2 - (dPosYMin-dPosYMinGr) * dElementY),
     		           (float)((dSdSuma*dElementX) + ilPosX1), 
     		           (float)(ilPosY2 - (dPosYMax-dPosYMinGr) * dElementY));
     	
     	//strzalka 
-    	g.DrawLine(new Pen(color, 1),
+    	g.DrawLine(penColor,
     	           ilPosX2, (float)(ilPosY2 - (dPosYMin-dPosYMinGr) * dElementY),
     	           ilPosX2+5, (float)(ilPosY2 - (dPosYMin-dPosYMinGr) * dElementY));
 
-    	g.DrawString(((int)dPosYMin).ToString(), new Font(fontGraph, flFontSize), new SolidBrush(color),
-                   (float)(ilPosX2 + 0.09*ilPosX1), (float)(ilPosY2 - (dPosYMin-dPosYMinGr) * dElementY) - g.MeasureString(((int)dPosYMin).ToString(), new Font(fontGraph, flFontSize, FontStyle.Bold)).Height/2);
+    	g.DrawString(((int)dPosYMin).ToString(), fontData, brushColor,
+                   (float)(ilPosX2 + 0.09*ilPosX1), (float)(ilPosY2 - (dPosYMin-dPosYMinGr) * dElementY) - g.MeasureString(((int)dPosYMin).ToString(), fontBold).Height/2);
     	
-    	g.DrawString(((int)dPosYMax).ToString(), new Font(fontGraph, flFontSize), new SolidBrush(color),
-                   (float)(ilPosX2 + 0.09*ilPosX1), (float)(ilPosY2 - (dPosYMax-dPosYMinGr) * dElementY) - g.MeasureString(((int)dPosYMax).ToString(), new Font(fontGraph, flFontSize, FontStyle.Bold)).Height/2);
+    	g.DrawString(((int)dPosYMax).ToString(), fontData, brushColor,
+                   (float)(ilPosX2 + 0.09*ilPosX1), (float)(ilPosY2 - (dPosYMax-dPosYMinGr) * dElementY) - g.MeasureString(((int)dPosYMax).ToString(), fontBold).Height/2);
     
-      	g.DrawLine(new Pen(color, 1),
+      	g.DrawLine(penColor,
     	           ilPosX2, (float)(ilPosY2 - (dPosYMax-dPosYMinGr) * dElementY),
     	           ilPosX2+5, (float)(ilPosY2 - (dPosYMax-dPosYMinGr) * dElementY));
     	
     	//wykres P(sat)
     	color = Color.Red;
+    	penColor.Color = color;
+    	brushColor.Color = color;
     	
     	dPosXMax = 0;
     	dPosXMax = ((TMaterial)tlPartition.lLayersCalc[0]).fSd;
@@ -266,7 +282,7 @@ public class ZGraphLine
     		dPosYMin = tlPartition.Get(ilMonth).lPnSat[i-1];
     		dPosYMax = tlPartition.Get(ilMonth).lPnSat[i];
     		
-    		g.DrawLine(new Pen(color, 1), (float)(dPosXMin*dElementX) + ilPosX1,
+    		g.DrawLine(penColor, (float)(dPosXMin*dElementX) + ilPosX1,
     		           (float)(ilPosY2 - (dPosYMin-dPosYMinGr) * dElementY),
     		           (float)(dPosXMax*dElementX) + ilPosX1, 
     		           (float)(ilPosY2 - (dPosYMax-dPosYMinGr) * dElementY));
@@ -274,72 +290,77 @@ public class ZGraphLine
     	Console.WriteLine("END");
     	
     	//strzalka 
-    	g.DrawLine(new Pen(color, 1),
+    	g.DrawLine(penColor,
     	           ilPosX1 - 5, (float)(ilPosY2 - (tlPartition.Get(ilMonth).lPnSat[0]-dPosYMinGr) * dElementY),
     	           ilPosX1, (float)(ilPosY2 - (tlPartition.Get(ilMonth).lPnSat[0]-dPosYMinGr) * dElementY));
     	
-    	g.DrawString(((int)tlPartition.Get(ilMonth).lPnSat[0]).ToString(), new Font(fontGraph, flFontSize), new SolidBrush(color),
-    	             (float)(ilPosX1 - g.MeasureString(((int)tlPartition.Get(ilMonth).lPnSat[0]).ToString(), new Font(fontGraph, flFontSize, FontStyle.Bold)).Width - 0.05*ilPosX1),
-    	             (float)(ilPosY2 - (tlPartition.Get(ilMonth).lPnSat[0]-dPosYMinGr) * dElementY) - g.MeasureString(((int)tlPartition.Get(ilMonth).lPnSat[0]).ToString(), new Font(fontGraph, flFontSize, FontStyle.Bold)).Height/2);
+    	g.DrawString(((int)tlPartition.Get(ilMonth).lPnSat[0]).ToString(), fontData, brushColor,
+    	             (float)(ilPosX1 - g.MeasureString(((int)tlPartition.Get(ilMonth).lPnSat[0]).ToString(), fontBold).Width - 0.05*ilPosX1),
+    	             (float)(ilPosY2 - (tlPartition.Get(ilMonth).lPnSat[0]-dPosYMinGr) * dElementY) - g.MeasureString(((int)tlPartition.Get(ilMonth).lPnSat[0]).ToString(), fontBold).Height/2);
 
     	// Marks the last saturation value on the left axis too, so both end values sit on the same
     	// side.
-    	g.DrawLine(new Pen(color, 1),
+    	g.DrawLine(penColor,
     	           ilPosX1 - 5, (float)(ilPosY2 - (tlPartition.Get(ilMonth).lPnSat[tlPartition.lLayersCalc.Count-1]-dPosYMinGr) * dElementY),
     	           ilPosX1, (float)(ilPosY2 - (tlPartition.Get(ilMonth).lPnSat[tlPartition.lLayersCalc.Count-1]-dPosYMinGr) * dElementY));
 	
-    	g.DrawString(((int)tlPartition.Get(ilMonth).lPnSat[tlPartition.lLayersCalc.Count-1]).ToString(), new Font(fontGraph, flFontSize), new SolidBrush(color),
-    	             (float)(ilPosX1 - g.MeasureString(((int)tlPartition.Get(ilMonth).lPnSat[tlPartition.lLayersCalc.Count-1]).ToString(), new Font(fontGraph, flFontSize, FontStyle.Bold)).Width - 0.05*ilPosX1),
-    	             (float)(ilPosY2 - (tlPartition.Get(ilMonth).lPnSat[tlPartition.lLayersCalc.Count-1]-dPosYMinGr) * dElementY) - g.MeasureString(((int)tlPartition.Get(ilMonth).lPnSat[tlPartition.lLayersCalc.Count-1]).ToString(), new Font(fontGraph, flFontSize, FontStyle.Bold)).Height/2);
+    	g.DrawString(((int)tlPartition.Get(ilMonth).lPnSat[tlPartition.lLayersCalc.Count-1]).ToString(), fontData, brushColor,
+    	             (float)(ilPosX1 - g.MeasureString(((int)tlPartition.Get(ilMonth).lPnSat[tlPartition.lLayersCalc.Count-1]).ToString(), fontBold).Width - 0.05*ilPosX1),
+    	             (float)(ilPosY2 - (tlPartition.Get(ilMonth).lPnSat[tlPartition.lLayersCalc.Count-1]-dPosYMinGr) * dElementY) - g.MeasureString(((int)tlPartition.Get(ilMonth).lPnSat[tlPartition.lLayersCalc.Count-1]).ToString(), fontBold).Height/2);
 	
     	//rectangle
-    	g.DrawRectangle(new Pen(Color.Black, 1), ilPosX1, ilPosY1, ilSzerokosc, ilWysokosc);
+    	g.DrawRectangle(penBlack, ilPosX1, ilPosY1, ilSzerokosc, ilWysokosc);
 
     
      	//#2(napis tytulowy)
-    	g.DrawString(sGraphTitle, new Font(fontGraph, flFontSize+2, FontStyle.Bold), new SolidBrush(System.Drawing.Color.Black),
-    	             ilPosX1 + ilSzerokosc/2 - g.MeasureString(sGraphTitle, new Font(fontGraph,flFontSize+2, FontStyle.Bold)).Width/2, offset.Y + 6);
+    	Font fontTitle = new Font(fontGraph, flFontSize+2, FontStyle.Bold);
+    	g.DrawString(sGraphTitle, fontTitle, brushBlack,
+    	             ilPosX1 + ilSzerokosc/2 - g.MeasureString(sGraphTitle, fontTitle).Width/2, offset.Y + 6);
     	
+    	Pen penLegendRed = new Pen(Color.Red, 2);
+    	Pen penLegendBlue = new Pen(Color.Blue, 2);
     	// Legend line sits 15 to 3 px left of the centred caption at a fixed offset.Y+24, so it is
     	// independent of the plot margins.
-    	g.DrawLine(new Pen(Color.Red, 2),
-    	           ilPosX1 + ilSzerokosc/2 - g.MeasureString(sGraphSubTitle1, new Font(fontGraph, flFontSize)).Width/2 - 15,
-    	           offset.Y + 24 + (float)g.MeasureString(sGraphSubTitle1, new Font(fontGraph, flFontSize)).Height/2, 
-    	           ilPosX1 + ilSzerokosc/2 - g.MeasureString(sGraphSubTitle1, new Font(fontGraph, flFontSize)).Width/2 - 3,
-    	           offset.Y + 24 + (float)g.MeasureString(sGraphSubTitle1, new Font(fontGraph, flFontSize)).Height/2); 
+    	g.DrawLine(penLegendRed,
+    	           ilPosX1 + ilSzerokosc/2 - g.MeasureString(sGraphSubTitle1, fontData).Width/2 - 15,
+    	           offset.Y + 24 + (float)g.MeasureString(sGraphSubTitle1, fontData).Height/2, 
+    	           ilPosX1 + ilSzerokosc/2 - g.MeasureString(sGraphSubTitle1, fontData).Width/2 - 3,
+    	           offset.Y + 24 + (float)g.MeasureString(sGraphSubTitle1, fontData).Height/2); 
     	
-     	g.DrawString(sGraphSubTitle1, new Font(fontGraph, flFontSize), new SolidBrush(System.Drawing.Color.Black),
-    	             ilPosX1 + ilSzerokosc/2 - g.MeasureString(sGraphSubTitle1, new Font(fontGraph,flFontSize)).Width/2, offset.Y + 24);
+     	g.DrawString(sGraphSubTitle1, fontData, brushBlack,
+    	             ilPosX1 + ilSzerokosc/2 - g.MeasureString(sGraphSubTitle1, fontData).Width/2, offset.Y + 24);
     	
-     	g.DrawLine(new Pen(Color.Blue, 2),
-    	           ilPosX1 + ilSzerokosc/2 - g.MeasureString(sGraphSubTitle2, new Font(fontGraph, flFontSize)).Width/2 - 15, offset.Y + 38 + (float)g.MeasureString(sGraphSubTitle2, new Font(fontGraph, flFontSize)).Height/2, 
-    	           ilPosX1 + ilSzerokosc/2 - g.MeasureString(sGraphSubTitle2, new Font(fontGraph, flFontSize)).Width/2 - 3, offset.Y + 38 + (float)g.MeasureString(sGraphSubTitle2, new Font(fontGraph, flFontSize)).Height/2);
+     	g.DrawLine(penLegendBlue,
+    	           ilPosX1 + ilSzerokosc/2 - g.MeasureString(sGraphSubTitle2, fontData).Width/2 - 15, offset.Y + 38 + (float)g.MeasureString(sGraphSubTitle2, fontData).Height/2, 
+    	           ilPosX1 + ilSzerokosc/2 - g.MeasureString(sGraphSubTitle2, fontData).Width/2 - 3, offset.Y + 38 + (float)g.MeasureString(sGraphSubTitle2, fontData).Height/2);
     	
-     	g.DrawString(sGraphSubTitle2, new Font(fontGraph, flFontSize), new SolidBrush(System.Drawing.Color.Black),
-    	             ilPosX1 + ilSzerokosc/2 - g.MeasureString(sGraphSubTitle2, new Font(fontGraph,flFontSize)).Width/2, offset.Y + 38);
+     	g.DrawString(sGraphSubTitle2, fontData, brushBlack,
+    	             ilPosX1 + ilSzerokosc/2 - g.MeasureString(sGraphSubTitle2, fontData).Width/2, offset.Y + 38);
     	
     	//#3 (napisy os)
-    	g.DrawString(sGraphOpisX, new Font(fontGraph, flFontSize, FontStyle.Bold), new SolidBrush(System.Drawing.Color.Black),
-    	             ilPosX1 + ilSzerokosc/2 - g.MeasureString(sGraphOpisX, new Font(fontGraph, flFontSize, FontStyle.Bold)).Width/2, ilPosY2 + 30);
+    	g.DrawString(sGraphOpisX, fontBold, brushBlack,
+    	             ilPosX1 + ilSzerokosc/2 - g.MeasureString(sGraphOpisX, fontBold).Width/2, ilPosY2 + 30);
     	
-    	g.DrawString(sGraphOpisY, new Font(fontGraph, flFontSize, FontStyle.Bold), new SolidBrush(System.Drawing.Color.Black),
-    	             ilPosX1 - g.MeasureString(sGraphOpisY, new Font(fontGraph, flFontSize, FontStyle.Bold)).Width -  34 ,
-    	             ilPosY1 + ilWysokosc/2 - g.MeasureString(sGraphOpisY, new Font(fontGraph, flFontSize, FontStyle.Bold)).Height/2);
+    	g.DrawString(sGraphOpisY, fontBold, brushBlack,
+    	             ilPosX1 - g.MeasureString(sGraphOpisY, fontBold).Width -  34 ,
+    	             ilPosY1 + ilWysokosc/2 - g.MeasureString(sGraphOpisY, fontBold).Height/2);
 
     	//#4 (napisy bonus-wewn/zew)
-    	g.DrawString(sGraphOpisBonus1, new Font(fontGraph, flFontSize), new SolidBrush(System.Drawing.Color.Black),
-    	             ilPosX1 - g.MeasureString(sGraphOpisBonus1, new Font(fontGraph, flFontSize)).Width,
+    	g.DrawString(sGraphOpisBonus1, fontData, brushBlack,
+    	             ilPosX1 - g.MeasureString(sGraphOpisBonus1, fontData).Width,
     	             ilPosY2 + 30);
     	
-    	g.DrawString(sGraphOpisBonus2, new Font(fontGraph, flFontSize), new SolidBrush(System.Drawing.Color.Black), ilPosX2, ilPosY2 + 30);
+    	g.DrawString(sGraphOpisBonus2, fontData, brushBlack, ilPosX2, ilPosY2 + 30);
     	
     	//5 (wykres fi)  
     	//pkt rosy
-    	ZGraph.DrawLinePrzerywana(g, new Pen(Color.Black, 1), new Pen(Color.White, 1), 10, 10, ilPosX1, (float)(ilPosY2 - (0.1*dWsp_Y*dElementY)), ilPosX2, (float)(ilPosY2 - (0.1*dWsp_Y*dElementY)));
+    	ZGraph.DrawLinePrzerywana(g, penBlack, penWhite, 10, 10, ilPosX1, (float)(ilPosY2 - (0.1*dWsp_Y*dElementY)), ilPosX2, (float)(ilPosY2 - (0.1*dWsp_Y*dElementY)));
     	// The dashed lines mark the true data extent inside the 10% padding.
-    	ZGraph.DrawLinePrzerywana(g, new Pen(Color.Black, 1), new Pen(Color.White, 1), 10, 10, ilPosX1, (float)(ilPosY1 + (0.1*dWsp_Y*dElementY)), ilPosX2, (float)(ilPosY1 + (0.1*dWsp_Y*dElementY))); 
+    	ZGraph.DrawLinePrzerywana(g, penBlack, penWhite, 10, 10, ilPosX1, (float)(ilPosY1 + (0.1*dWsp_Y*dElementY)), ilPosX2, (float)(ilPosY1 + (0.1*dWsp_Y*dElementY))); 
     	
     	//ponumerowane wartstwy
+    	Pen penCircle = new Pen(Color.Black, 2);
+    	SolidBrush brushWhite = new SolidBrush(Color.White);
 
     	dPosXMax = ((TMaterial)tlPartition.lLayersCalc[0]).fSd; 
 
@@ -350,17 +371,21 @@ public class ZGraphLine
     		
    			// Numbers each band from 1 in a circle of font size+6 centred over the band. The fill
    			// is drawn after the outline, so it partly covers the pen edge.
-   			g.DrawEllipse(new Pen(Color.Black, 2), 
+   			g.DrawEllipse(penCircle, 
 			                          new System.Drawing.Rectangle((int)((dPosXMin*dElementX) + ilPosX1 + ((dPosXMax*dElementX) + ilPosX1 - ((dPosXMin*dElementX) + ilPosX1))/2 - (flFontSize+6)/2),
     					                                   (int)(ilPosY1 + 0.01*ilWysokosc), (int)flFontSize+6, (int)flFontSize+6));
    			
-			g.FillEllipse(new SolidBrush(Color.White), new System.Drawing.Rectangle((int)((dPosXMin*dElementX) + ilPosX1 + ((dPosXMax*dElementX) + ilPosX1 - ((dPosXMin*dElementX) + ilPosX1))/2 - (flFontSize+6)/2),
+			g.FillEllipse(brushWhite, new System.Drawing.Rectangle((int)((dPosXMin*dElementX) + ilPosX1 + ((dPosXMax*dElementX) + ilPosX1 - ((dPosXMin*dElementX) + ilPosX1))/2 - (flFontSize+6)/2),
     					                                   (int)(ilPosY1 + 0.01*ilWysokosc), (int)flFontSize+6, (int)flFontSize+6));
 			
-			g.DrawString(i.ToString(), new Font(fontGraph,flFontSize,FontStyle.Bold), new SolidBrush(Color.Black),
+			g.DrawString(i.ToString(), fontBold, brushBlack,
 			             (int)((dPosXMin*dElementX) + ilPosX1 + ((dPosXMax*dElementX) + ilPosX1 - ((dPosXMin*dElementX) + ilPosX1))/2 - (flFontSize+6)/2) + 3, 
 			             (int)(ilPosY1 + 0.01*ilWysokosc) + 1);
     	}
+
+    	penGray.Dispose(); penWhite.Dispose(); penBlack.Dispose(); penColor.Dispose(); penLegendRed.Dispose(); penLegendBlue.Dispose(); penCircle.Dispose();
+    	brushBlack.Dispose(); brushBand.Dispose(); brushColor.Dispose(); brushWhite.Dispose();
+    	fontData.Dispose(); fontBold.Dispose(); fontTitle.Dispose();
     }
 	
 	

@@ -173,6 +173,7 @@ namespace Iso.Graph {
             if (!blPrint)
                 g.DrawRectangle(new Pen(Color.Gray, 2), ilX1 - 2, ilY1 - 2, flRealWidth + 4, flTableSY + 4);
             
+            fNaglowek.Dispose(); fDane.Dispose(); fBolded.Dispose(); brBlack.Dispose(); brWhite.Dispose();
             // The height is truncated to an int, so callers can use it to place the next item
             // below the table.
             return (int)flTableSY;
@@ -336,6 +337,7 @@ namespace Iso.Graph {
             if (!blPrint)
                 g.DrawRectangle(new Pen(Color.Gray, 2), ilX1 - 2, ilY1 - 2, flRealWidth + 4, flTableSY + 4);
             
+            fNaglowek.Dispose(); fDane.Dispose(); fBolded.Dispose(); brBlack.Dispose(); brWhite.Dispose();
             // Always returns 330 for the default heights, because the row count is fixed at 12.
             return (int)flTableSY;
         }

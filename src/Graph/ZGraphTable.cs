@@ -133,6 +133,7 @@ public class ZGraphTable
 		//obrys
 		if(blPrint == false) g.DrawRectangle(new Pen(Color.Gray, 2), ilPosX1 - 2, ilPosY1 - 2, flKolumnWidth + 4 , flKolumnHeight + 4); 
 	
+		naglowek.Dispose(); dane.Dispose(); opis.Dispose(); sbrSolid.Dispose(); font.Dispose();
 		// The height is fixed by the row constants, header plus 12×20 = 275 px, and does not
 		// depend on size.
 		return (int)flKolumnHeight;

@@ -126,7 +126,7 @@ public class ZGraphTableConditions
 		
 		//obrys
 		if(blPrint == false) g.DrawRectangle(new Pen(Color.Gray, 2), ilPosX1 - 2, ilPosY1 - 2, flKolumnWidth + 4 , flKolumnHeight + 4); 
-		
+		naglowek.Dispose(); dane.Dispose(); opis.Dispose(); sbrSolid.Dispose(); font.Dispose();
 		return (int)flKolumnHeight;
 	}
 	

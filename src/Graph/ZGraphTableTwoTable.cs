@@ -192,20 +192,20 @@ namespace Iso.Graph
 
 			//Ramka okalajaca
 			if(!blPrint) g.DrawRectangle(new Pen(Color.Gray, 2), x - 2, y - 2, flWidth + 4, flHeight + 4);
-
+			llFont.Dispose(); llFont2.Dispose(); llFont3.Dispose(); llBlack.Dispose(); brush.Dispose();
 			return (int)flHeight;
 		}
 
         /// <summary>
         /// Returns the width and height needed for the table, with the height including offset.Y.
-        /// These widths sum to 555. The height follows the same row rule as DrawTable.
+        /// These widths sum to 570, as in DrawTable. The height follows the same row rule as DrawTable.
         /// </summary>
         public static int[] GetSizeTableTwoTable(TPartition tlPartition, int ilMonth, Point offset)
         {
             //Stała ilość kolumn o stałej szerokości
             ArrayList lfColWidth = new ArrayList();
             lfColWidth.Add(30f);
-            lfColWidth.Add(155f);
+            lfColWidth.Add(170f);
             lfColWidth.Add(55f);
             lfColWidth.Add(60f);
             lfColWidth.Add(80f);

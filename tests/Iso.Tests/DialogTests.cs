@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Iso;
@@ -115,6 +116,29 @@ namespace Iso.Tests
 			});
 		}
 
+		/// <summary>
+		/// A humid room keeps the foil wall condensing all year; the moisture graph's bars, drawn
+		/// from its zero line, stay under the frame's top edge (y 60 in a 400 px graph).
+		/// </summary>
+		[Fact]
+		public void MoistureGraphKeepsItsBarsInsideTheFrame()
+		{
+			Ui.Run(() => Ui.Start().Dispose());
+			TPartition wet = (TPartition)TwoWalls().lPartitions[0];
+			for (int i = 0; i < 12; i++) wet.tRegion.fFi[i] = 0.9;
+			wet.Calculate();
+			Color bar = (Color)Graph.ZGraph.lColorRectangle[1];
+			using (Bitmap graph = new Bitmap(600, 400))
+			using (Graphics g = Graphics.FromImage(graph))
+			{
+				g.Clear(Color.White);
+				Graph.ZGraphColumn.DrawGraph(g, wet, false, graph.Size, new Point(0, 0));
+				for (int y = 50; y < 60; y++)
+					for (int x = 90; x < 510; x++)
+						Assert.NotEqual(bar.ToArgb(), graph.GetPixel(x, y).ToArgb());
+			}
+		}
+
 		[Fact]
 		public void ReportWithoutATickedPartitionWarns()
 		{
@@ -132,19 +156,11 @@ namespace Iso.Tests
 		}
 
 		/// <summary>
-		/// The report's pages run through TPrint's own BeginPrint and PrintPage handlers.
+		/// The report's pages run through TPrint's own BeginPrint and PrintPage handlers; the
+		/// section of each page is listed, a hundred pages at most.
 		/// </summary>
-		[Fact]
-		public void ReportPrintsItsSectionsInOrderWithTheContentsLast()
+		static List<EPrint> Pages()
 		{
-			Ui.Run(() => Ui.Start().Dispose());
-			TObject o = TwoWalls();
-			TPrint.lPartition.Clear();
-			TPrint.lPartition.AddRange(o.lPartitions);
-			TPrint.bDescription = true;
-			for (int i = 0; i < 8; i++) TPrint.blDescription[i] = true;
-			for (int i = 0; i < 12; i++) TPrint.bMonth[i] = i == 0 || i == 6;
-
 			BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Static;
 			FieldInfo section = typeof(TPrint).GetField("ePrint", flags);
 			typeof(TPrint).GetMethod("PrintDocument_PrintInit", flags).Invoke(null, new object[] { null, new PrintEventArgs() });
@@ -161,6 +177,21 @@ namespace Iso.Tests
 					printPage.Invoke(null, new object[] { null, e });
 				} while (e.HasMorePages && pages.Count < 100);
 			}
+			return pages;
+		}
+
+		[Fact]
+		public void ReportPrintsItsSectionsInOrderWithTheContentsLast()
+		{
+			Ui.Run(() => Ui.Start().Dispose());
+			TObject o = TwoWalls();
+			TPrint.lPartition.Clear();
+			TPrint.lPartition.AddRange(o.lPartitions);
+			TPrint.bDescription = true;
+			for (int i = 0; i < 8; i++) TPrint.blDescription[i] = true;
+			for (int i = 0; i < 12; i++) TPrint.bMonth[i] = i == 0 || i == 6;
+
+			List<EPrint> pages = Pages();
 
 			Assert.Equal(EPrint.Title, pages[0]);
 			Assert.Equal(EPrint.Description, pages[1]);
@@ -174,6 +205,24 @@ namespace Iso.Tests
 			Assert.Equal(new[] { EPrint.Title, EPrint.Description, EPrint.DataPartitionInfo, EPrint.DataFrsi, EPrint.DataCondensation, EPrint.DataMonth, EPrint.SummaryReport, EPrint.ListOfContent }, firsts.ToArray());
 			// The description, then four sections and the summary for each partition.
 			Assert.Equal(11, TPrint.lContent.Count);
+		}
+
+		[Fact]
+		public void ReportEndsWithoutAPartitionAndPastADescriptionTallerThanAPage()
+		{
+			Ui.Run(() => Ui.Start().Dispose());
+			TObject o = TwoWalls();
+			TPrint.lPartition.Clear();
+			TPrint.bDescription = true;
+			for (int i = 0; i < 8; i++) TPrint.blDescription[i] = i == 0;
+			for (int i = 0; i < 12; i++) TPrint.bMonth[i] = false;
+			Assert.Equal(new[] { EPrint.Title }, Pages().ToArray());
+
+			TPrint.lPartition.Add(o.lPartitions[0]);
+			o.tInfo.sDescription = string.Join("\n", Enumerable.Repeat("Wiersz opisu", 100));
+			List<EPrint> pages = Pages();
+			Assert.Equal(2, pages.FindAll(p => p == EPrint.Description).Count);
+			Assert.Equal(EPrint.ListOfContent, pages[pages.Count - 1]);
 		}
 	}
 }

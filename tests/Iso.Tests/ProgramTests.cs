@@ -119,6 +119,14 @@ namespace Iso.Tests
 					f => { Assert.Equal("Dom", Ui.Get<TextBox>(f, "textBoxName").Text); Ui.Get<TextBox>(f, "textBoxName").Text = "Dom 2"; Ui.Get<Button>(f, "buttonOk").PerformClick(); });
 				Assert.Equal("Dom 2", FormIso.tObject.tInfo.sName);
 				Assert.Equal("Obiekt: \"Dom 2\"", form.Text);
+				// Cancel after the empty-name warning keeps the object as it was.
+				Ui.Answer(() => Ui.Get<Button>(view, "buttonObjectInfo").PerformClick(),
+					f => { Ui.Get<TextBox>(f, "textBoxName").Text = ""; Ui.Get<TextBox>(f, "textBoxDescription").Text = "Opis"; Ui.Get<Button>(f, "buttonOk").PerformClick(); },
+					Ui.Message("Ostrzeżenie", DialogResult.OK),
+					f => Ui.Get<Button>(f, "buttonCancel").PerformClick());
+				Assert.Equal("Dom 2", FormIso.tObject.tInfo.sName);
+				Assert.Equal("", FormIso.tObject.tInfo.sDescription);
+				Assert.Equal("Obiekt: \"Dom 2\"", form.Text);
 				Dispose(form);
 			});
 		}

@@ -85,6 +85,41 @@ namespace Iso.Tests
 		}
 
 		[Fact]
+		public void CondensateMustDryFromEveryFace()
+		{
+			TPartition p = new TPartition();
+			p.iType = 0; p.iTypeHomogeneous = 1;
+			TMaterial outer = Ui.Foil(), inner = Ui.Foil();
+			outer.fSd = 5; inner.fSd = 2;
+			p.lLayers.Add(outer);
+			p.lLayers.Add(Ui.Layer("Wełna", 0.08, 0.04, 1, false));
+			p.lLayers.Add(inner);
+			p.lLayers.Add(Ui.Layer("Wełna", 0.08, 0.04, 1, false));
+			p.lLayers.Add(Ui.Layer("Płyta g-k", 0.0125, 0.25, 8, false));
+			p.Calculate();
+			Assert.Equal(2, p.lFaces.Count);
+			Assert.False(((TFace)p.lFaces[0]).bEvaporation);
+			Assert.True(((TFace)p.lFaces[1]).bEvaporation);
+			Assert.False(p.WillEvaporation());
+			Assert.Contains("nie wyparowuje", p.GetSummaryDescription());
+		}
+
+		/// <summary>
+		/// Under an unheated attic the air layer becomes the outer edge, so the vapour pressure runs
+		/// from there to the inside pressure at the inner surface.
+		/// </summary>
+		[Fact]
+		public void RoofAirLayerStartsTheVapourPathAnew()
+		{
+			TPartition p = Partition(1);
+			p.iTypeAirRegulator = 1;
+			p.Calculate();
+			TCondensation january = p.Get(0);
+			double inside = p.tRegion.fFi[0] * TCalc.Temp2Pressure(p.tRegion.fTeta[0]);
+			Assert.Equal(inside, january.lPn[january.lPn.Length - 1], 6);
+		}
+
+		[Fact]
 		public void OpenWallHasNoCondensation()
 		{
 			TPartition p = new TPartition();
