@@ -837,7 +837,7 @@ namespace Iso
             g.DrawLine(penBlack, rPage.X, rPage.Y + iImageFrameHeight + 2, rPage.X + rPage.Width, rPage.Y + iImageFrameHeight + 2);
             iPosY += iImageFrameHeight + 2;
 
-            DrawStringCenter(g, "Strona " + iPage, fPageDesc, rPage.Y + rPage.Height + (int)(16));
+            DrawStringCenter(g, "Strona " + iPage, fPageDesc, rPage.Y + rPage.Height + 16);
             g.DrawLine(penBlack, rPage.X, rPage.Y + rPage.Height, rPage.X + rPage.Width, rPage.Y + rPage.Height);
         }
 
@@ -887,7 +887,7 @@ namespace Iso
 		static int DrawStringCenter(Graphics g, string text, Font font, int posY)
 		{
 			SizeF size = g.MeasureString(text, font);
-			g.DrawString(text, font, brushBlack, rPage.X + (int)(rPage.Width / 2) - (int)size.Width / 2, posY);
+			g.DrawString(text, font, brushBlack, rPage.X + (rPage.Width / 2) - (int)size.Width / 2, posY);
 			return ((int)size.Height);
 		}
 

@@ -54,7 +54,7 @@ namespace Iso.Graph
             double dColumnDMax = 0f;
             double dColumnDMin = 0f;
 
-            dColumnDMin = Math.Min(0, blDrawG ? ((TCondensation)tlPartition.lCondensation[0]).lCond[((TFace)tlPartition.lFaces[0]).iIndex].fG : ((TCondensation)tlPartition.lCondensation[0]).lCond[((TFace)tlPartition.lFaces[0]).iIndex].fM);
+            dColumnDMin = Math.Min(0, blDrawG ? tlPartition.lCondensation[0].lCond[((TFace)tlPartition.lFaces[0]).iIndex].fG : tlPartition.lCondensation[0].lCond[((TFace)tlPartition.lFaces[0]).iIndex].fM);
 
             double zzz;
             for (int i = 0; i < 12; i++)
@@ -63,7 +63,7 @@ namespace Iso.Graph
                 {
                     for (int j = 0; j < tlPartition.lFaces.Count; j++)
                     {
-                        zzz = ((TCondensation)tlPartition.lCondensation[i]).lCond[((TFace)tlPartition.lFaces[j]).iIndex].fG;
+                        zzz = tlPartition.lCondensation[i].lCond[((TFace)tlPartition.lFaces[j]).iIndex].fG;
                         if (zzz < dColumnDMin) dColumnDMin = zzz;
                         if (zzz > dColumnDMax) dColumnDMax = zzz;
                     }
@@ -72,7 +72,7 @@ namespace Iso.Graph
                 {
                     for (int j = 0; j < tlPartition.lFaces.Count; j++)
                     {
-                        zzz = ((TCondensation)tlPartition.lCondensation[i]).lCond[((TFace)tlPartition.lFaces[j]).iIndex].fM;
+                        zzz = tlPartition.lCondensation[i].lCond[((TFace)tlPartition.lFaces[j]).iIndex].fM;
                         if (zzz < dColumnDMin) dColumnDMin = zzz;
                         if (zzz > dColumnDMax) dColumnDMax = zzz;
                     }
@@ -178,7 +178,7 @@ namespace Iso.Graph
 
             for (int i1 = 0; i1 < 12; i1++)
             {
-                TCondensation tlCondensation1 = (TCondensation)tlPartition.lCondensation[i1];
+                TCondensation tlCondensation1 = tlPartition.lCondensation[i1];
                 // Month names are written vertically, centred in each of the twelve equal slots
                 // along the axis.
                 g.DrawString(ZGraph.GetMonth(tlCondensation1.iMonth), new Font(fontGraph, flFontSize, FontStyle.Regular), new SolidBrush(Color.Black), (float)(ix0 + ilwidth2 / 12 * i1 + ilwidth2 / 12 / 2 - g.MeasureString(sGraphOpisX, new Font(fontGraph, flFontSize, FontStyle.Bold)).Height / 2), (float)(iy1 + 0.01 * ilheight2 + 1), new StringFormat(StringFormatFlags.DirectionVertical));
@@ -203,21 +203,21 @@ namespace Iso.Graph
                     // remains visible.
                     if (vv < 0)
                     {
-                        g.FillRectangle(new SolidBrush((Color)ZGraph.lColorRectangle[((i2 + 1) % 12)]), (float)(ix0 + ilwidth2 / 12 * i1 + ilwidth2 / 12 / ilcount * i2), (float)(iy1 - dFactor2 * Math.Abs(dColumnDMin)), (float)(ilwidth2 / 12 / ilcount), (float)(dFactor2 * Math.Abs(vv)));
-                        g.DrawRectangle(new Pen(Color.Gray, 1), (float)(ix0 + ilwidth2 / 12 * i1 + ilwidth2 / 12 / ilcount * i2), (float)(iy1 - dFactor2 * Math.Abs(dColumnDMin)), (float)(ilwidth2 / 12 / ilcount), (float)(dFactor2 * Math.Abs(vv)));
+                        g.FillRectangle(new SolidBrush((Color)ZGraph.lColorRectangle[((i2 + 1) % 12)]), ix0 + ilwidth2 / 12 * i1 + ilwidth2 / 12 / ilcount * i2, (float)(iy1 - dFactor2 * Math.Abs(dColumnDMin)), ilwidth2 / 12 / ilcount, (float)(dFactor2 * Math.Abs(vv)));
+                        g.DrawRectangle(new Pen(Color.Gray, 1), ix0 + ilwidth2 / 12 * i1 + ilwidth2 / 12 / ilcount * i2, (float)(iy1 - dFactor2 * Math.Abs(dColumnDMin)), ilwidth2 / 12 / ilcount, (float)(dFactor2 * Math.Abs(vv)));
                     }
 
                     if (vv == 0)
                     {
-                        g.DrawLine(new Pen((Color)ZGraph.lColorRectangle[((i2 + 1) % 12)], 1), (float)(ix0 + ilwidth2 / 12 * i1 + ilwidth2 / 12 / ilcount * i2), (float)(iy1 - (dFactor2 * Math.Abs(dColumnDMin) + dFactor2 * Math.Abs(vv))), (float)(ix0 + ilwidth2 / 12 * i1 + ilwidth2 / 12 / ilcount * i2 + ilwidth2 / 12 / ilcount), (float)(iy1 - (dFactor2 * Math.Abs(dColumnDMin) + dFactor2 * Math.Abs(vv))));
+                        g.DrawLine(new Pen((Color)ZGraph.lColorRectangle[((i2 + 1) % 12)], 1), ix0 + ilwidth2 / 12 * i1 + ilwidth2 / 12 / ilcount * i2, (float)(iy1 - (dFactor2 * Math.Abs(dColumnDMin) + dFactor2 * Math.Abs(vv))), ix0 + ilwidth2 / 12 * i1 + ilwidth2 / 12 / ilcount * i2 + ilwidth2 / 12 / ilcount, (float)(iy1 - (dFactor2 * Math.Abs(dColumnDMin) + dFactor2 * Math.Abs(vv))));
                     }
 
                     if (vv > 0)
                     {
                         // The fill is 1 px taller than the outline so that very small positive
                         // values still show.
-                        g.FillRectangle(new SolidBrush((Color)ZGraph.lColorRectangle[((i2 + 1) % 12)]), (float)(ix0 + ilwidth2 / 12 * i1 + ilwidth2 / 12 / ilcount * i2), (float)(iy1 - (dFactor2 * Math.Abs(dColumnDMin) + dFactor2 * Math.Abs(vv))), (float)(ilwidth2 / 12 / ilcount), (float)(dFactor2 * Math.Abs(vv) + 1));
-                        g.DrawRectangle(new Pen(Color.Gray, 1), (float)(ix0 + ilwidth2 / 12 * i1 + ilwidth2 / 12 / ilcount * i2), (float)(iy1 - (dFactor2 * Math.Abs(dColumnDMin) + dFactor2 * Math.Abs(vv))), (float)(ilwidth2 / 12 / ilcount), (float)(dFactor2 * Math.Abs(vv)));
+                        g.FillRectangle(new SolidBrush((Color)ZGraph.lColorRectangle[((i2 + 1) % 12)]), ix0 + ilwidth2 / 12 * i1 + ilwidth2 / 12 / ilcount * i2, (float)(iy1 - (dFactor2 * Math.Abs(dColumnDMin) + dFactor2 * Math.Abs(vv))), ilwidth2 / 12 / ilcount, (float)(dFactor2 * Math.Abs(vv) + 1));
+                        g.DrawRectangle(new Pen(Color.Gray, 1), ix0 + ilwidth2 / 12 * i1 + ilwidth2 / 12 / ilcount * i2, (float)(iy1 - (dFactor2 * Math.Abs(dColumnDMin) + dFactor2 * Math.Abs(vv))), ilwidth2 / 12 / ilcount, (float)(dFactor2 * Math.Abs(vv)));
                     }
                 }
             }

@@ -121,10 +121,10 @@ public class ZGraphLine
     	
     	// The total Sd must be non-zero. If it is zero this divides by zero and every X coordinate
     	// becomes NaN or infinite.
-    	double dElementX = (double)ilSzerokosc/dWspX;
+    	double dElementX = ilSzerokosc/dWspX;
     	
     	// Equal pressures give zero span here, and the Y scale becomes infinite.
-    	double dElementY = (double)ilWysokosc/dWspY;
+    	double dElementY = ilWysokosc/dWspY;
     	
     	//Wielkosc font
     	float flFontSize = 8;//max
@@ -228,7 +228,7 @@ public class ZGraphLine
     		// span.
     		g.DrawLine(penBlack, ilPosX1 - 5,
     		           (float)(ilPosY2 - dWsp_Y/5 * i * dElementY),
-    		           (float)ilPosX1,
+    		           ilPosX1,
     		           (float)(ilPosY2 - dWsp_Y/5 * i * dElementY));
   		
     		g.DrawString( ((int)(dPosYMinGr + dWsp_Y/5 * i)).ToString(), fontData, brushBlack,

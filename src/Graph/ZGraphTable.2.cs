@@ -325,11 +325,11 @@ namespace Iso.Graph {
                     // Condensation results are looked up by the interface's iIndex, not by its
                     // position j in lFaces. Entries in lCond must therefore exist for every iIndex
                     // listed.
-                    ZGraph.DrawStringCenter(g, tlPartition.lCondensation[i].lCond[((TFace)tlPartition.lFaces[j]).iIndex].fG.ToString(sDanePrecision), fDane, brBlack, (float)larrKWidth[2 + j % 2], (float)fDaneHeight, ilX1 + flKolWidth, ilY1 + fNaglowekHeight + fDaneHeight * i, new Pen(cTextColor, 1), "Center");
+                    ZGraph.DrawStringCenter(g, tlPartition.lCondensation[i].lCond[((TFace)tlPartition.lFaces[j]).iIndex].fG.ToString(sDanePrecision), fDane, brBlack, (float)larrKWidth[2 + j % 2], fDaneHeight, ilX1 + flKolWidth, ilY1 + fNaglowekHeight + fDaneHeight * i, new Pen(cTextColor, 1), "Center");
                     // Subcolumn widths alternate through 2 + j%2. Because entries 2 and 3 are both
                     // 60, the cells line up with the header.
                     flKolWidth += (float)larrKWidth[2 + j % 2];
-                    ZGraph.DrawStringCenter(g, tlPartition.lCondensation[i].lCond[((TFace)tlPartition.lFaces[j]).iIndex].fM.ToString(sDanePrecision), fDane, brBlack, (float)larrKWidth[2 + j % 2], (float)fDaneHeight, ilX1 + flKolWidth, ilY1 + fNaglowekHeight + fDaneHeight * i, new Pen(cTextColor, 1), "Center");
+                    ZGraph.DrawStringCenter(g, tlPartition.lCondensation[i].lCond[((TFace)tlPartition.lFaces[j]).iIndex].fM.ToString(sDanePrecision), fDane, brBlack, (float)larrKWidth[2 + j % 2], fDaneHeight, ilX1 + flKolWidth, ilY1 + fNaglowekHeight + fDaneHeight * i, new Pen(cTextColor, 1), "Center");
                     flKolWidth += (float)larrKWidth[2 + j % 2];
                 }
             }

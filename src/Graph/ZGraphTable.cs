@@ -55,23 +55,23 @@ public class ZGraphTable
 		
 			//wspolrzedne
 			 int ilPosX1 = (int)((ilWidth - flKolumnWidth)/2) + offset.X;
-			 int ilPosY1 = (int)offset.Y;
+			 int ilPosY1 = offset.Y;
 
-			 int ilPosX2 = ilWidth - (int)ilPosX1 + offset.X;
-			 int ilPosY2 = ilHeight + (int)offset.Y;
+			 int ilPosX2 = ilWidth - ilPosX1 + offset.X;
+			 int ilPosY2 = ilHeight + offset.Y;
 
 			 int ilSzerokosc = ilPosX2 - ilPosX1;
 			 int ilWysokosc = ilPosY2 - ilPosY1;
 			
 			
 		//wielkosc czcionki
-		float flFontSize = (int)8; //reserve
+		float flFontSize = 8; //reserve
 		// The loop can only pick 8 or keep the default 8: the condition does not depend on j.
 		for(int j=8; j>0; j--)
 		{
 			if(ilSzerokosc > (int)flKolumnWidth) 
 			{	
-				flFontSize = (float)j;
+				flFontSize = j;
 				break;
 			}
 		}

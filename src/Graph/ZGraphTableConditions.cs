@@ -58,22 +58,22 @@ public class ZGraphTableConditions
 		int ilPosX1 = (int)((ilWidth - flKolumnWidth)/2) + offset.X;
 		
 		
-		int ilPosX2 = ilWidth - (int)ilPosX1 + offset.X;
-		int ilPosY1 = (int)offset.Y;
-		int ilPosY2 = ilHeight + (int)offset.Y;
+		int ilPosX2 = ilWidth - ilPosX1 + offset.X;
+		int ilPosY1 = offset.Y;
+		int ilPosY2 = ilHeight + offset.Y;
 		
 		int ilSzerokosc = ilPosX2 - ilPosX1;
 		int ilWysokosc = ilPosY2 - ilPosY1;
 
 		
 		//wielkosc czcionki
-		float flFontSize = (int)8; //reserve
+		float flFontSize = 8; //reserve
 		// As in the other table, this only ever yields 8, because j is not part of the test.
 		for(int j=8; j>0; j--)
 		{
 			if(ilSzerokosc > (int)flKolumnWidth) 
 			{	
-				flFontSize = (float)j;
+				flFontSize = j;
 				break;
 			}
 		}

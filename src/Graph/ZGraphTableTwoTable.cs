@@ -75,7 +75,7 @@ namespace Iso.Graph
 			int x = (int)((ileLastWidth - flWidth) / 2) + offset.X;
 			int y = offset.Y;
 			int width = ileLastWidth - x + offset.X;
-			int height = (int)ileLastHeight + offset.Y;			
+			int height = ileLastHeight + offset.Y;			
 
 			//Wylicz rozmiar czcionki ktory wejdzie do komórki najwezszej i nie tnący tekstu
 			int ilSize = width - x;
@@ -108,32 +108,32 @@ namespace Iso.Graph
 
 
 			//NAGLOWKI
-			if(blPrint) g.FillRectangle(new SolidBrush((Color)ZGraph.lColorTablePrint[3]), (float)x, (float)y, flWidth, fNaglowek1Height + fNaglowek2Height);
-			else g.FillRectangle(new SolidBrush((Color)ZGraph.lColorTable[3]), (float)x, (float)y, flWidth, fNaglowek1Height + fNaglowek2Height);
+			if(blPrint) g.FillRectangle(new SolidBrush((Color)ZGraph.lColorTablePrint[3]), x, y, flWidth, fNaglowek1Height + fNaglowek2Height);
+			else g.FillRectangle(new SolidBrush((Color)ZGraph.lColorTable[3]), x, y, flWidth, fNaglowek1Height + fNaglowek2Height);
 			//NAGLOWEK 1
-			ZGraph.DrawStringCenter(g, llNaglowek[1].ToString(),llFont,brush, (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4], (float)fNaglowek1Height, (float)x, (float)y, new Pen(fontColor2),"Center");
+			ZGraph.DrawStringCenter(g, llNaglowek[1].ToString(),llFont,brush, (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4], fNaglowek1Height, x, y, new Pen(fontColor2),"Center");
             // The second group header spans only the interface columns 5-7, starting where the
             // layer columns end.
-            ZGraph.DrawStringCenter(g, llNaglowek[2].ToString(), llFont, brush, (float)lfColWidth[5] + (float)lfColWidth[6] + (float)lfColWidth[7], (float)fNaglowek1Height, (float)x + (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4], (float)y, new Pen(fontColor2), "Center");
+            ZGraph.DrawStringCenter(g, llNaglowek[2].ToString(), llFont, brush, (float)lfColWidth[5] + (float)lfColWidth[6] + (float)lfColWidth[7], fNaglowek1Height, x + (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4], y, new Pen(fontColor2), "Center");
 			//NAGLOWEK 2
 			float ilOffset = 0;
 			for (int i = 0; i < lfColWidth.Count; i++)
 			{
 				// Column i takes title 3+i, so the title list must keep its order in step with the
 				// widths.
-				ZGraph.DrawStringCenter(g, llNaglowek[3+i].ToString(),llFont,brush, (float)lfColWidth[i], (float)fNaglowek2Height, (float)x + ilOffset, (float)y + fNaglowek1Height, new Pen(fontColor2),"Center");
+				ZGraph.DrawStringCenter(g, llNaglowek[3+i].ToString(),llFont,brush, (float)lfColWidth[i], fNaglowek2Height, x + ilOffset, y + fNaglowek1Height, new Pen(fontColor2),"Center");
 				ilOffset += (float)lfColWidth[i];
 			}
 			//NAGLOWEK 3
-			if(blPrint) g.FillRectangle(new SolidBrush((Color)ZGraph.lColorTablePrint[4]), (float)x, (float)y + fNaglowek1Height + fNaglowek2Height, (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4],  (float)fNaglowek3Height);
-			else g.FillRectangle(new SolidBrush((Color)ZGraph.lColorTable[4]), (float)x, (float)y + fNaglowek1Height + fNaglowek2Height, (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4],  (float)fNaglowek3Height);
-            ZGraph.DrawStringCenter(g, llNaglowek[11].ToString(), llFont, brush, (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4], fNaglowek3Height, (float)x, (float)y + fNaglowek1Height + fNaglowek2Height, new Pen(fontColor2), "Left");
+			if(blPrint) g.FillRectangle(new SolidBrush((Color)ZGraph.lColorTablePrint[4]), x, y + fNaglowek1Height + fNaglowek2Height, (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4],  fNaglowek3Height);
+			else g.FillRectangle(new SolidBrush((Color)ZGraph.lColorTable[4]), x, y + fNaglowek1Height + fNaglowek2Height, (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4],  fNaglowek3Height);
+            ZGraph.DrawStringCenter(g, llNaglowek[11].ToString(), llFont, brush, (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4], fNaglowek3Height, x, y + fNaglowek1Height + fNaglowek2Height, new Pen(fontColor2), "Left");
 			// The interface side of the outside band is half height. The interface rows are
 			// shifted down by half a row so that each value sits on the boundary line between two
 			// layer rows.
-			if(blPrint) g.FillRectangle(new SolidBrush((Color)ZGraph.lColorTablePrint[4]), x + (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4], (float)y + fNaglowek1Height + fNaglowek2Height, (float)lfColWidth[5] + (float)lfColWidth[6] + (float)lfColWidth[7], fNaglowek3Height / 2);
-			else g.FillRectangle(new SolidBrush((Color)ZGraph.lColorTable[4]), x + (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4], (float)y + fNaglowek1Height + fNaglowek2Height, (float)lfColWidth[5] + (float)lfColWidth[6] + (float)lfColWidth[7], fNaglowek3Height / 2);
-            ZGraph.DrawStringCenter(g, " ", llFont, brush, (float)lfColWidth[5] + (float)lfColWidth[6] + (float)lfColWidth[7], fNaglowek3Height / 2, (float)x + (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4], (float)y + fNaglowek1Height + fNaglowek2Height, new Pen(fontColor2), "Center");
+			if(blPrint) g.FillRectangle(new SolidBrush((Color)ZGraph.lColorTablePrint[4]), x + (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4], y + fNaglowek1Height + fNaglowek2Height, (float)lfColWidth[5] + (float)lfColWidth[6] + (float)lfColWidth[7], fNaglowek3Height / 2);
+			else g.FillRectangle(new SolidBrush((Color)ZGraph.lColorTable[4]), x + (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4], y + fNaglowek1Height + fNaglowek2Height, (float)lfColWidth[5] + (float)lfColWidth[6] + (float)lfColWidth[7], fNaglowek3Height / 2);
+            ZGraph.DrawStringCenter(g, " ", llFont, brush, (float)lfColWidth[5] + (float)lfColWidth[6] + (float)lfColWidth[7], fNaglowek3Height / 2, x + (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4], y + fNaglowek1Height + fNaglowek2Height, new Pen(fontColor2), "Center");
 
 
             //DANE
@@ -144,21 +144,21 @@ namespace Iso.Graph
 			{
 				TMaterial tlMaterial = (TMaterial)tlPartition.lLayersCalc[i];
 				// Colours alternate between palette entries 0 and 1 by row parity.
-				if(blPrint) g.FillRectangle(new SolidBrush((Color)ZGraph.lColorTablePrint[i % 2]), (float)x, (float)y + fNaglowek1Height + fNaglowek2Height + fNaglowek3Height + fDaneHeight * (i - 1), (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4], fDaneHeight);
-				else g.FillRectangle(new SolidBrush((Color)ZGraph.lColorTable[i % 2]), (float)x, (float)y + fNaglowek1Height + fNaglowek2Height + fNaglowek3Height + fDaneHeight * (i - 1), (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4], fDaneHeight);
-				ZGraph.DrawStringCenter(g, i.ToString(), llFont2, llBlack, (float)lfColWidth[0], fDaneHeight, (float)x, (float)y + fNaglowek1Height + fNaglowek2Height + fNaglowek3Height + fDaneHeight * (i - 1), new Pen(fontColor2),"Center");
-                ZGraph.DrawStringCenter(g, ZGraph.StringCut(g, tlMaterial.sName, llFont2, (float)lfColWidth[1], "..."), llFont2, llBlack, (float)lfColWidth[1], fDaneHeight, (float)x + (float)lfColWidth[0], (float)y + fNaglowek1Height + fNaglowek2Height + fNaglowek3Height + fDaneHeight * (i - 1), new Pen(fontColor2), "Left");
+				if(blPrint) g.FillRectangle(new SolidBrush((Color)ZGraph.lColorTablePrint[i % 2]), x, y + fNaglowek1Height + fNaglowek2Height + fNaglowek3Height + fDaneHeight * (i - 1), (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4], fDaneHeight);
+				else g.FillRectangle(new SolidBrush((Color)ZGraph.lColorTable[i % 2]), x, y + fNaglowek1Height + fNaglowek2Height + fNaglowek3Height + fDaneHeight * (i - 1), (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4], fDaneHeight);
+				ZGraph.DrawStringCenter(g, i.ToString(), llFont2, llBlack, (float)lfColWidth[0], fDaneHeight, x, y + fNaglowek1Height + fNaglowek2Height + fNaglowek3Height + fDaneHeight * (i - 1), new Pen(fontColor2),"Center");
+                ZGraph.DrawStringCenter(g, ZGraph.StringCut(g, tlMaterial.sName, llFont2, (float)lfColWidth[1], "..."), llFont2, llBlack, (float)lfColWidth[1], fDaneHeight, x + (float)lfColWidth[0], y + fNaglowek1Height + fNaglowek2Height + fNaglowek3Height + fDaneHeight * (i - 1), new Pen(fontColor2), "Left");
                 // When bSd is set, the thickness cell shows "< 1 [mm]" instead of fD.
-                if (tlMaterial.bSd) ZGraph.DrawStringCenter(g, "< 1 [mm]", llFont2, llBlack, (float)lfColWidth[2], fDaneHeight, (float)x + (float)lfColWidth[0] + (float)lfColWidth[1], (float)y + fNaglowek1Height + fNaglowek2Height + fNaglowek3Height + fDaneHeight * (i - 1), new Pen(fontColor2));
-                else ZGraph.DrawStringCenter(g, tlMaterial.fD.ToString(sDanePrecision), llFont2, llBlack, (float)lfColWidth[2], fDaneHeight, (float)x + (float)lfColWidth[0] + (float)lfColWidth[1], (float)y + fNaglowek1Height + fNaglowek2Height + fNaglowek3Height + fDaneHeight * (i - 1), new Pen(fontColor2));
-                ZGraph.DrawStringCenter(g, tlMaterial.fR.ToString(sDanePrecision), llFont2, llBlack, (float)lfColWidth[3], fDaneHeight, (float)x + (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2], (float)y + fNaglowek1Height + fNaglowek2Height + fNaglowek3Height + fDaneHeight * (i - 1), new Pen(fontColor2));
-				ZGraph.DrawStringCenter(g, tlMaterial.fSd.ToString(sDanePrecision), llFont2, llBlack, (float)lfColWidth[4], fDaneHeight, (float)x + (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3], (float)y + fNaglowek1Height + fNaglowek2Height + fNaglowek3Height + fDaneHeight * (i - 1), new Pen(fontColor2));
+                if (tlMaterial.bSd) ZGraph.DrawStringCenter(g, "< 1 [mm]", llFont2, llBlack, (float)lfColWidth[2], fDaneHeight, x + (float)lfColWidth[0] + (float)lfColWidth[1], y + fNaglowek1Height + fNaglowek2Height + fNaglowek3Height + fDaneHeight * (i - 1), new Pen(fontColor2));
+                else ZGraph.DrawStringCenter(g, tlMaterial.fD.ToString(sDanePrecision), llFont2, llBlack, (float)lfColWidth[2], fDaneHeight, x + (float)lfColWidth[0] + (float)lfColWidth[1], y + fNaglowek1Height + fNaglowek2Height + fNaglowek3Height + fDaneHeight * (i - 1), new Pen(fontColor2));
+                ZGraph.DrawStringCenter(g, tlMaterial.fR.ToString(sDanePrecision), llFont2, llBlack, (float)lfColWidth[3], fDaneHeight, x + (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2], y + fNaglowek1Height + fNaglowek2Height + fNaglowek3Height + fDaneHeight * (i - 1), new Pen(fontColor2));
+				ZGraph.DrawStringCenter(g, tlMaterial.fSd.ToString(sDanePrecision), llFont2, llBlack, (float)lfColWidth[4], fDaneHeight, x + (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3], y + fNaglowek1Height + fNaglowek2Height + fNaglowek3Height + fDaneHeight * (i - 1), new Pen(fontColor2));
 			}
 			// The inside band is placed after Count data-row heights, one row below the last layer
 			// row, because the earlier outside band also has the height of one data row.
-			if(blPrint) g.FillRectangle(new SolidBrush((Color)ZGraph.lColorTablePrint[4]), (float)x, (float)y + fNaglowek1Height + fNaglowek2Height + fDaneHeight * tlPartition.lLayersCalc.Count, (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4], fNaglowek3Height);
-			else g.FillRectangle(new SolidBrush((Color)ZGraph.lColorTable[4]), (float)x, (float)y + fNaglowek1Height + fNaglowek2Height + fDaneHeight * tlPartition.lLayersCalc.Count, (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4], fNaglowek3Height);
-            ZGraph.DrawStringCenter(g, llNaglowek[12].ToString(), llFont, brush, (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4], fNaglowek3Height, (float)x, (float)y + fNaglowek1Height + fNaglowek2Height + fDaneHeight * tlPartition.lLayersCalc.Count, new Pen(fontColor2), "Left");
+			if(blPrint) g.FillRectangle(new SolidBrush((Color)ZGraph.lColorTablePrint[4]), x, y + fNaglowek1Height + fNaglowek2Height + fDaneHeight * tlPartition.lLayersCalc.Count, (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4], fNaglowek3Height);
+			else g.FillRectangle(new SolidBrush((Color)ZGraph.lColorTable[4]), x, y + fNaglowek1Height + fNaglowek2Height + fDaneHeight * tlPartition.lLayersCalc.Count, (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4], fNaglowek3Height);
+            ZGraph.DrawStringCenter(g, llNaglowek[12].ToString(), llFont, brush, (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4], fNaglowek3Height, x, y + fNaglowek1Height + fNaglowek2Height + fDaneHeight * tlPartition.lLayersCalc.Count, new Pen(fontColor2), "Left");
 			
 			//DANE KROPLE
 			float ilOffset2 = (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4];
@@ -188,7 +188,7 @@ namespace Iso.Graph
 			// band.
 			if(blPrint) g.FillRectangle(new SolidBrush((Color)ZGraph.lColorTablePrint[4]), x + ilOffset2, y + fNaglowek1Height + fNaglowek2Height + fNaglowek3Height / 2 + fDaneHeight * tlPartition.lLayersCalc.Count, (float)lfColWidth[5] + (float)lfColWidth[6] + (float)lfColWidth[7], fNaglowek3Height / 2);					
 			else g.FillRectangle(new SolidBrush((Color)ZGraph.lColorTable[4]), x + ilOffset2, y + fNaglowek1Height + fNaglowek2Height + fNaglowek3Height / 2 + fDaneHeight * tlPartition.lLayersCalc.Count, (float)lfColWidth[5] + (float)lfColWidth[6] + (float)lfColWidth[7], fNaglowek3Height / 2);
-            ZGraph.DrawStringCenter(g, " ", llFont, brush, (float)lfColWidth[5] + (float)lfColWidth[6] + (float)lfColWidth[7], fNaglowek3Height / 2, (float)x + (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4], (float)y + fNaglowek1Height + fNaglowek2Height + fNaglowek3Height / 2 + fDaneHeight * tlPartition.lLayersCalc.Count, new Pen(fontColor2), "Center");
+            ZGraph.DrawStringCenter(g, " ", llFont, brush, (float)lfColWidth[5] + (float)lfColWidth[6] + (float)lfColWidth[7], fNaglowek3Height / 2, x + (float)lfColWidth[0] + (float)lfColWidth[1] + (float)lfColWidth[2] + (float)lfColWidth[3] + (float)lfColWidth[4], y + fNaglowek1Height + fNaglowek2Height + fNaglowek3Height / 2 + fDaneHeight * tlPartition.lLayersCalc.Count, new Pen(fontColor2), "Center");
 
 			//Ramka okalajaca
 			if(!blPrint) g.DrawRectangle(new Pen(Color.Gray, 2), x - 2, y - 2, flWidth + 4, flHeight + 4);
