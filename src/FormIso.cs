@@ -516,14 +516,14 @@ namespace Iso
 		/// <summary>
 		/// 
 		/// </summary>
-		/// <param name="blHow"></param>
-		private void ShowObject( bool blHow )
+		/// <param name="blShow"></param>
+		private void ShowObject( bool blShow )
 		{
-			menuItemFileSaveObject.Enabled			= blHow;
-			menuItemFileSaveAsObject.Enabled		= blHow;
-			menuItemObjectReport.Visible			= blHow;
-			menuItemObjectCalculate.Visible			= blHow;
-			if( blHow )
+			menuItemFileSaveObject.Enabled			= blShow;
+			menuItemFileSaveAsObject.Enabled		= blShow;
+			menuItemObjectReport.Visible			= blShow;
+			menuItemObjectCalculate.Visible			= blShow;
+			if( blShow )
 			{
 				userControlObject.Init();
 

@@ -585,19 +585,19 @@ namespace Iso
 
                 // EWAPORACJA
                 int found=0;
-                int iMonthHighMid=0;
+                int iFaceWithMoisture=0;
                 for( int j=0; j<lFaces.Count; j++ )
                     if( ((TFace)lFaces[j]).fValue>0 ) 
                     {
                         found++;
-                        iMonthHighMid = j;
+                        iFaceWithMoisture = j;
                     }
                 // With exactly one face still holding moisture, an interface that stopped
                 // condensing gets an evaporation rate. That rate is computed against both ambient
                 // sides rather than against neighbouring interfaces.
                 if( found==1 ) 
                 {
-                    TFace face = (TFace)lFaces[iMonthHighMid];
+                    TFace face = (TFace)lFaces[iFaceWithMoisture];
                     if( conCurr.lCond[ face.iIndex ].fG!=0 ) 
                         face.fValue += conCurr.lCond[ face.iIndex ].fG;
                     else if( face.fValue==0 ) 
@@ -616,7 +616,7 @@ namespace Iso
                     }
                     for( int idx=0; idx<lFaces.Count; idx++ ) 
                     {
-                        if( iMonthHighMid==idx ) continue;
+                        if( iFaceWithMoisture==idx ) continue;
                         TFace faceX = (TFace)lFaces[ idx ];
                         if( conCurr.lCond[faceX.iIndex].fG!=0 )
                             faceX.fValue += conCurr.lCond[ faceX.iIndex ].fG;

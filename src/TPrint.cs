@@ -48,7 +48,7 @@ namespace Iso
 		public static int iMainNumber = 1;
 		static bool blPrintedDescriptionTitle = false;
 		static bool[] blPrintedDescription = new bool[8];
-		static bool blPrintedTest = false;
+		static bool blPrintedDescriptionBlock = false;
 		static bool blPrintedDataPartitionInfoLayers = false;
 		static bool blPrintedDataPunktRosy = false;
 		public static int iPageMarginLeft = -20;
@@ -115,7 +115,7 @@ namespace Iso
 				blPrintedDescription[i] = false;
 
 			blPrintedDescriptionTitle = false;
-			blPrintedTest = false;
+			blPrintedDescriptionBlock = false;
 
 			iMainNumber = 1;
 		}
@@ -299,10 +299,10 @@ namespace Iso
 					iPosY += (int)DrawString(g, FormIso.tObject.tInfo.sName, fReportData, rPage.X + iPageTabulatorLeft, iPosY).Height + 5;
 					iPosY += (int)DrawString(g, "Opis obiektu:", fReportSubSection, rPage.X, iPosY).Height;
 					iPosY += (int)DrawString(g, FormIso.tObject.tInfo.sDescription, fReportData, rPage.X + iPageTabulatorLeft, iPosY).Height;
-					// blPrintedTest records that some block is already on the report. The 10-unit
+					// blPrintedDescriptionBlock records that some block is already on the report. The 10-unit
 					// gaps between groups are added only after that, so the first group drawn is
 					// not pushed down.
-					blPrintedTest = true;
+					blPrintedDescriptionBlock = true;
 				}
 				else return;
 
@@ -325,14 +325,14 @@ namespace Iso
 					iPosY += (int)DrawString(g, "Ulica (osiedle) nr budynku: " + FormIso.tObject.tInfo.sAdress, fReportData, rPage.X + iPageTabulatorLeft, iPosY).Height;
 					iPosY += (int)DrawString(g, "Nr działki: " + FormIso.tObject.tInfo.sParceNumber, fReportData, rPage.X + iPageTabulatorLeft, iPosY).Height;
 					iPosY += (int)DrawString(g, "Obręb: " + FormIso.tObject.tInfo.sGrounds, fReportData, rPage.X + iPageTabulatorLeft, iPosY).Height;
-					blPrintedTest = true;
+					blPrintedDescriptionBlock = true;
 				}
 				else return;
 
 			// The gap goes in before the investor group whether it holds one item or two. It is
 			// added only once, not per item.
 			if(blDescription[2] || blDescription[3])
-				if(blPrintedTest) iPosY += 10;
+				if(blPrintedDescriptionBlock) iPosY += 10;
 			
 			if(blDescription[2] && !blPrintedDescription[2])
 				if (g.MeasureString("Nazwa inwestora:", fReportSubSection, rPage.Width).Height + g.MeasureString(FormIso.tObject.tInfo.sInvestor, fReportData, rPage.Width).Height + iPosY < rPage.Bottom || blPageEmpty)
@@ -342,7 +342,7 @@ namespace Iso
 
 					iPosY += (int)DrawString(g, "Nazwa inwestora:", fReportSubSection, rPage.X, iPosY).Height;
 					iPosY += (int)DrawString(g, FormIso.tObject.tInfo.sInvestor, fReportData, rPage.X + iPageTabulatorLeft, iPosY).Height;
-					blPrintedTest = true;
+					blPrintedDescriptionBlock = true;
 				}
 				else return;
 
@@ -354,12 +354,12 @@ namespace Iso
 						
 					iPosY += (int)DrawString(g, "Adres inwestora:", fReportSubSection, rPage.X, iPosY).Height;
 					iPosY += (int)DrawString(g, FormIso.tObject.tInfo.sInvestorAdress, fReportData, rPage.X + iPageTabulatorLeft, iPosY).Height;
-					blPrintedTest = true;
+					blPrintedDescriptionBlock = true;
 				}
 				else return;
 
 			if(blDescription[4] || blDescription[5])
-				if(blPrintedTest) iPosY += 10;
+				if(blPrintedDescriptionBlock) iPosY += 10;
 
 			if(blDescription[4] && !blPrintedDescription[4])
 				if (g.MeasureString("Nazwa jednostki projektowej:", fReportSubSection, rPage.Width).Height + g.MeasureString(FormIso.tObject.tInfo.sUnitProjectName, fReportData, rPage.Width).Height + iPosY < rPage.Bottom || blPageEmpty)
@@ -369,7 +369,7 @@ namespace Iso
 						
 					iPosY += (int)DrawString(g, "Nazwa jednostki projektowej:", fReportSubSection, rPage.X, iPosY).Height;
 					iPosY += (int)DrawString(g, FormIso.tObject.tInfo.sUnitProjectName, fReportData, rPage.X + iPageTabulatorLeft, iPosY).Height;
-					blPrintedTest = true;
+					blPrintedDescriptionBlock = true;
 				}
 				else return;
 
@@ -381,7 +381,7 @@ namespace Iso
 						
 					iPosY += (int)DrawString(g, "Adres jednostki projektowej:", fReportSubSection, rPage.X, iPosY).Height;
 					iPosY += (int)DrawString(g, FormIso.tObject.tInfo.sUnitProjectAdress, fReportData, rPage.X + iPageTabulatorLeft, iPosY).Height;
-					blPrintedTest = true;
+					blPrintedDescriptionBlock = true;
 				}
 				else return;
 
@@ -389,7 +389,7 @@ namespace Iso
 			{
 				// The gap is added on every entry while blDescription[6] is set, including a page
 				// where this block was already printed.
-				if(blPrintedTest) iPosY += 10;
+				if(blPrintedDescriptionBlock) iPosY += 10;
 
 					if (!blPrintedDescription[6])
 						if (g.MeasureString("Projektanci:", fReportSubSection, rPage.Width).Height +
@@ -425,14 +425,14 @@ namespace Iso
 								iPosY += (int)DrawString(g, "Nr uprawnień: " + FormIso.tObject.tInfo.sDesignerSecondRightNumber, fReportData, rPage.X + iPageTabulatorLeft, iPosY).Height;
 								iPosY += (int)DrawString(g, "Data: " + FormIso.tObject.tInfo.sDesignerSecondData, fReportData, rPage.X + iPageTabulatorLeft, iPosY).Height;
 							}
-							blPrintedTest = true;
+							blPrintedDescriptionBlock = true;
 						}
 						else return;
 			}
 
 			if (blDescription[7])
 			{
-				if(blPrintedTest) iPosY += 10;
+				if(blPrintedDescriptionBlock) iPosY += 10;
 
 					if (!blPrintedDescription[7])
 						if (g.MeasureString("Opracowanie:", fReportSubSection, rPage.Width).Height +
@@ -465,7 +465,7 @@ namespace Iso
 								iPosY += (int)DrawString(g, "Opracował 3: " + FormIso.tObject.tInfo.sElaborationThird, fReportData, rPage.X + iPageTabulatorLeft, iPosY).Height;
 								iPosY += (int)DrawString(g, "Uprawnienia budowlane nr: " + FormIso.tObject.tInfo.sElaborationNumberThird, fReportData, rPage.X + iPageTabulatorLeft, iPosY).Height;
 							}
-							blPrintedTest = true; 
+							blPrintedDescriptionBlock = true; 
 						}
 						else return; 
 			}
@@ -854,7 +854,7 @@ namespace Iso
 				blPrintedDescription[i] = false;
 
 			blPrintedDescriptionTitle = false;
-			blPrintedTest = false;
+			blPrintedDescriptionBlock = false;
 			blPrintedDataPunktRosy = false;
 		}
 

@@ -358,23 +358,23 @@ namespace Iso
 
 		private void buttonPartitionAdd_Click(object sender, System.EventArgs e)
 		{
-			FormPartition FormPartitiontl = new FormPartition(new TPartition());
-			if (FormPartitiontl.ShowDialog(this) == DialogResult.OK)
+			FormPartition tForm = new FormPartition(new TPartition());
+			if (tForm.ShowDialog(this) == DialogResult.OK)
 			{
-				FormIso.tPartitionSel = FormPartitiontl.tPartition;
-				FormIso.tObject.lPartitions.Add(FormPartitiontl.tPartition); 
-				this.AddPartition(FormPartitiontl.tPartition).Selected = true;
+				FormIso.tPartitionSel = tForm.tPartition;
+				FormIso.tObject.lPartitions.Add(tForm.tPartition); 
+				this.AddPartition(tForm.tPartition).Selected = true;
 			}			
 		}
 
 		private void buttonPartitionEdit_Click(object sender, System.EventArgs e)
 		{
-			this.EditParticle();			
+			this.EditPartition();			
 		}
 
 		private void listViewPartitions_DoubleClick(object sender, System.EventArgs e)
 		{
-			this.EditParticle();
+			this.EditPartition();
 		}
 
 		private void buttonPartitionRemove_Click(object sender, System.EventArgs e)
@@ -453,35 +453,35 @@ namespace Iso
 			else listViewItem.SubItems[6].Text = "Nie wyparuje";
 		}
 
-		private void EditParticle()
+		private void EditPartition()
 		{
 			// Needs one selected row. MultiSelect is off, so index 0 is the only one.
 			ListViewItem listViewItem = listViewPartitions.SelectedItems[0];
 			TPartition tlPartition = (TPartition)listViewItem.Tag;
-			FormPartition FormPartitiontl = new FormPartition(tlPartition);
-			if (FormPartitiontl.ShowDialog(this) == DialogResult.OK) this.UpdatePartition(FormPartitiontl.tPartition, listViewItem);
+			FormPartition tForm = new FormPartition(tlPartition);
+			if (tForm.ShowDialog(this) == DialogResult.OK) this.UpdatePartition(tForm.tPartition, listViewItem);
 		}
 
-		private void SelectPartition(bool blHow)
+		private void SelectPartition(bool blSelected)
 		{
-			buttonPartitionEdit.Enabled = blHow;
-			buttonPartitionRemove.Enabled = blHow;
-			if (blHow) FormIso.tPartitionSel = (TPartition)listViewPartitions.SelectedItems[0].Tag;
+			buttonPartitionEdit.Enabled = blSelected;
+			buttonPartitionRemove.Enabled = blSelected;
+			if (blSelected) FormIso.tPartitionSel = (TPartition)listViewPartitions.SelectedItems[0].Tag;
 			else FormIso.tPartitionSel = null;
 		}
 
 		private void buttonObjectInfo_Click(object sender, System.EventArgs e)
 		{
-			FormMoreInfo FormMoreinfotlb = new FormMoreInfo();
-			FormMoreinfotlb.ShowDialog(this);
+			FormMoreInfo tForm = new FormMoreInfo();
+			tForm.ShowDialog(this);
 			// The window title is rebuilt because the dialog can rename the object.
 			this.ParentForm.Text = "Obiekt: \""+FormIso.tObject.tInfo.sName+"\"";
 		}
 
 		private void buttonLocationChange_Click(object sender, System.EventArgs e)
 		{
-			FormLocation FormLocationtl = new FormLocation();
-			FormLocationtl.ShowDialog(this);
+			FormLocation tForm = new FormLocation();
+			tForm.ShowDialog(this);
 			// The label and the rows are refreshed whatever the dialog returned.
 			this.Init();
 		}

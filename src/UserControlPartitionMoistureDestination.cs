@@ -242,12 +242,12 @@ namespace Iso
 		}
 
 		// METHODS
-		public void BuildingsVisible(bool blHow)
+		public void BuildingsVisible(bool blVisible)
 		{
-			labelPressureDimension.Visible = blHow;
-			numericUpDownPressureDimension.Visible = blHow;
-			labelPressure.Visible = blHow;
-			labelBuildings.Visible = blHow;
+			labelPressureDimension.Visible = blVisible;
+			numericUpDownPressureDimension.Visible = blVisible;
+			labelPressure.Visible = blVisible;
+			labelBuildings.Visible = blVisible;
 		}
 
 		#region EVENT

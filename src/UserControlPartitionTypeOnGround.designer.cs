@@ -206,11 +206,11 @@ namespace Iso
             }
         }
 
-        private void ShowZoneSecond(bool blHow)
+        private void ShowZoneSecond(bool blVisible)
         {
-            labelZoneSecond.Visible = blHow;
-            numericUpDownZoneSecondDimension.Visible = blHow;
-            labelZoneSecondDimension.Visible = blHow;
+            labelZoneSecond.Visible = blVisible;
+            numericUpDownZoneSecondDimension.Visible = blVisible;
+            labelZoneSecondDimension.Visible = blVisible;
         }
     }
 }

@@ -56,25 +56,25 @@ namespace Iso.Graph
 
             dColumnDMin = Math.Min(0, blDrawG ? tlPartition.lCondensation[0].lCond[((TFace)tlPartition.lFaces[0]).iIndex].fG : tlPartition.lCondensation[0].lCond[((TFace)tlPartition.lFaces[0]).iIndex].fM);
 
-            double zzz;
+            double dValue;
             for (int i = 0; i < 12; i++)
             {
                 if (blDrawG)
                 {
                     for (int j = 0; j < tlPartition.lFaces.Count; j++)
                     {
-                        zzz = tlPartition.lCondensation[i].lCond[((TFace)tlPartition.lFaces[j]).iIndex].fG;
-                        if (zzz < dColumnDMin) dColumnDMin = zzz;
-                        if (zzz > dColumnDMax) dColumnDMax = zzz;
+                        dValue = tlPartition.lCondensation[i].lCond[((TFace)tlPartition.lFaces[j]).iIndex].fG;
+                        if (dValue < dColumnDMin) dColumnDMin = dValue;
+                        if (dValue > dColumnDMax) dColumnDMax = dValue;
                     }
                 }
                 else
                 {
                     for (int j = 0; j < tlPartition.lFaces.Count; j++)
                     {
-                        zzz = tlPartition.lCondensation[i].lCond[((TFace)tlPartition.lFaces[j]).iIndex].fM;
-                        if (zzz < dColumnDMin) dColumnDMin = zzz;
-                        if (zzz > dColumnDMax) dColumnDMax = zzz;
+                        dValue = tlPartition.lCondensation[i].lCond[((TFace)tlPartition.lFaces[j]).iIndex].fM;
+                        if (dValue < dColumnDMin) dColumnDMin = dValue;
+                        if (dValue > dColumnDMax) dColumnDMax = dValue;
                     }
                 }
             }
@@ -97,8 +97,8 @@ namespace Iso.Graph
             // frame.
             dColumnDMin = (float)(dColumnDMin - 0.1 * ydiff);
             dColumnDMax = (float)(dColumnDMax + 0.1 * ydiff);
-            double vff2 = dColumnDMax - dColumnDMin;
-            double dFactor2 = vff2 == 0 ? 0 : ilheight2 / vff2;
+            double dColumnDRange = dColumnDMax - dColumnDMin;
+            double dFactor2 = dColumnDRange == 0 ? 0 : ilheight2 / dColumnDRange;
             float flFontSize = 8;
 
             // Picks the largest font size from 8 down to 1 for which the Y-axis title at size+2
@@ -148,7 +148,7 @@ namespace Iso.Graph
 
             
             // Ten ticks at i=0..9 over nine steps, so the last tick sits at the padded maximum.
-            int ic = 9;
+            int iTickSteps = 9;
             string slTemp = "";
 
             float               fLabelX2;
@@ -160,19 +160,19 @@ namespace Iso.Graph
 
             for (int i = 0; i < 10; i++)
             {
-                slTemp = ((float)(dColumnDMin + (vff2) / ic * i)).ToString(sDanePrecision);
+                slTemp = ((float)(dColumnDMin + (dColumnDRange) / iTickSteps * i)).ToString(sDanePrecision);
 
                 fLabelX2 = (float)(ix0 - g.MeasureString(slTemp, new Font(fontGraph, flFontSize, FontStyle.Bold)).Width - 0.05 * ix0);
-                fLabelY2 = (float)(iy1 - (vff2) / ic * i * dFactor2 - g.MeasureString(slTemp, new Font(fontGraph, flFontSize, FontStyle.Bold)).Height / 2);
+                fLabelY2 = (float)(iy1 - (dColumnDRange) / iTickSteps * i * dFactor2 - g.MeasureString(slTemp, new Font(fontGraph, flFontSize, FontStyle.Bold)).Height / 2);
 
                 // A tick label is skipped when it comes within one text height of the "0" label,
                 // so the two do not overlap.
                 if (fLabelY2 < flY - flYOffset || fLabelY2 > flY + flYOffset)
                 {
-                    g.DrawLine(new Pen(Color.Black, 1), ix0 - 5, (float)(iy1 - (vff2) / ic * i * dFactor2), ix0, (float)(iy1 - (vff2) / ic * i * dFactor2));
+                    g.DrawLine(new Pen(Color.Black, 1), ix0 - 5, (float)(iy1 - (dColumnDRange) / iTickSteps * i * dFactor2), ix0, (float)(iy1 - (dColumnDRange) / iTickSteps * i * dFactor2));
 
                     g.DrawString(slTemp, FontLabelY, SolidBrushLabelY, fLabelX2, fLabelY2);
-                    ZGraph.DrawLinePrzerywana(g, new Pen(Color.LightGray, 1), new Pen(Color.White, 1), 3, 5, ix0, (float)(iy1 - (vff2) / ic * i * dFactor2), ix1, (float)(iy1 - (vff2) / ic * i * dFactor2));
+                    ZGraph.DrawLinePrzerywana(g, new Pen(Color.LightGray, 1), new Pen(Color.White, 1), 3, 5, ix0, (float)(iy1 - (dColumnDRange) / iTickSteps * i * dFactor2), ix1, (float)(iy1 - (dColumnDRange) / iTickSteps * i * dFactor2));
                 }
             }
 
@@ -186,12 +186,12 @@ namespace Iso.Graph
                 for (int i2 = 0; i2 < tlPartition.lFaces.Count; i2++)
                 {
                     TFace tlFace2 = (TFace)tlPartition.lFaces[i2];
-                    double vv;
+                    double dBarValue;
 
                     if (blDrawG)
-                        vv = tlCondensation1.lCond[tlFace2.iIndex].fG;
+                        dBarValue = tlCondensation1.lCond[tlFace2.iIndex].fG;
                     else
-                        vv = tlCondensation1.lCond[tlFace2.iIndex].fM;
+                        dBarValue = tlCondensation1.lCond[tlFace2.iIndex].fM;
 
                     // Each month slot is split into faces+1 bar widths, so an empty width is left
                     // between the month groups. The width sums use integer division, so pixels are
@@ -201,23 +201,23 @@ namespace Iso.Graph
                     // Negative values hang down from the zero line and positive ones rise from it;
                     // a zero value is drawn as a coloured line on the axis so the interface
                     // remains visible.
-                    if (vv < 0)
+                    if (dBarValue < 0)
                     {
-                        g.FillRectangle(new SolidBrush((Color)ZGraph.lColorRectangle[((i2 + 1) % 12)]), ix0 + ilwidth2 / 12 * i1 + ilwidth2 / 12 / ilcount * i2, (float)(iy1 - dFactor2 * Math.Abs(dColumnDMin)), ilwidth2 / 12 / ilcount, (float)(dFactor2 * Math.Abs(vv)));
-                        g.DrawRectangle(new Pen(Color.Gray, 1), ix0 + ilwidth2 / 12 * i1 + ilwidth2 / 12 / ilcount * i2, (float)(iy1 - dFactor2 * Math.Abs(dColumnDMin)), ilwidth2 / 12 / ilcount, (float)(dFactor2 * Math.Abs(vv)));
+                        g.FillRectangle(new SolidBrush((Color)ZGraph.lColorRectangle[((i2 + 1) % 12)]), ix0 + ilwidth2 / 12 * i1 + ilwidth2 / 12 / ilcount * i2, (float)(iy1 - dFactor2 * Math.Abs(dColumnDMin)), ilwidth2 / 12 / ilcount, (float)(dFactor2 * Math.Abs(dBarValue)));
+                        g.DrawRectangle(new Pen(Color.Gray, 1), ix0 + ilwidth2 / 12 * i1 + ilwidth2 / 12 / ilcount * i2, (float)(iy1 - dFactor2 * Math.Abs(dColumnDMin)), ilwidth2 / 12 / ilcount, (float)(dFactor2 * Math.Abs(dBarValue)));
                     }
 
-                    if (vv == 0)
+                    if (dBarValue == 0)
                     {
-                        g.DrawLine(new Pen((Color)ZGraph.lColorRectangle[((i2 + 1) % 12)], 1), ix0 + ilwidth2 / 12 * i1 + ilwidth2 / 12 / ilcount * i2, (float)(iy1 - (dFactor2 * Math.Abs(dColumnDMin) + dFactor2 * Math.Abs(vv))), ix0 + ilwidth2 / 12 * i1 + ilwidth2 / 12 / ilcount * i2 + ilwidth2 / 12 / ilcount, (float)(iy1 - (dFactor2 * Math.Abs(dColumnDMin) + dFactor2 * Math.Abs(vv))));
+                        g.DrawLine(new Pen((Color)ZGraph.lColorRectangle[((i2 + 1) % 12)], 1), ix0 + ilwidth2 / 12 * i1 + ilwidth2 / 12 / ilcount * i2, (float)(iy1 - (dFactor2 * Math.Abs(dColumnDMin) + dFactor2 * Math.Abs(dBarValue))), ix0 + ilwidth2 / 12 * i1 + ilwidth2 / 12 / ilcount * i2 + ilwidth2 / 12 / ilcount, (float)(iy1 - (dFactor2 * Math.Abs(dColumnDMin) + dFactor2 * Math.Abs(dBarValue))));
                     }
 
-                    if (vv > 0)
+                    if (dBarValue > 0)
                     {
                         // The fill is 1 px taller than the outline so that very small positive
                         // values still show.
-                        g.FillRectangle(new SolidBrush((Color)ZGraph.lColorRectangle[((i2 + 1) % 12)]), ix0 + ilwidth2 / 12 * i1 + ilwidth2 / 12 / ilcount * i2, (float)(iy1 - (dFactor2 * Math.Abs(dColumnDMin) + dFactor2 * Math.Abs(vv))), ilwidth2 / 12 / ilcount, (float)(dFactor2 * Math.Abs(vv) + 1));
-                        g.DrawRectangle(new Pen(Color.Gray, 1), ix0 + ilwidth2 / 12 * i1 + ilwidth2 / 12 / ilcount * i2, (float)(iy1 - (dFactor2 * Math.Abs(dColumnDMin) + dFactor2 * Math.Abs(vv))), ilwidth2 / 12 / ilcount, (float)(dFactor2 * Math.Abs(vv)));
+                        g.FillRectangle(new SolidBrush((Color)ZGraph.lColorRectangle[((i2 + 1) % 12)]), ix0 + ilwidth2 / 12 * i1 + ilwidth2 / 12 / ilcount * i2, (float)(iy1 - (dFactor2 * Math.Abs(dColumnDMin) + dFactor2 * Math.Abs(dBarValue))), ilwidth2 / 12 / ilcount, (float)(dFactor2 * Math.Abs(dBarValue) + 1));
+                        g.DrawRectangle(new Pen(Color.Gray, 1), ix0 + ilwidth2 / 12 * i1 + ilwidth2 / 12 / ilcount * i2, (float)(iy1 - (dFactor2 * Math.Abs(dColumnDMin) + dFactor2 * Math.Abs(dBarValue))), ilwidth2 / 12 / ilcount, (float)(dFactor2 * Math.Abs(dBarValue)));
                     }
                 }
             }
