@@ -564,16 +564,14 @@ namespace Iso
 		/// </summary>
 		public static string FloatToString( float flValue )
 		{
-			string a = flValue.ToString( FormIso.sPrecision );
-			return a.TrimEnd( new char[]{'0'} ).TrimEnd( new char[]{','} );
+			return flValue.ToString( FormIso.sPrecision ).TrimEnd( new char[]{'0'} ).TrimEnd( new char[]{','} );
 		}
 		/// <summary>
 		/// Same trimming as FloatToString, for doubles.
 		/// </summary>
 		public static string DoubleToString( double flValue )
 		{
-			string a = flValue.ToString( FormIso.sPrecision );
-			return a.TrimEnd( new char[]{'0'} ).TrimEnd( new char[]{','} );
+			return flValue.ToString( FormIso.sPrecision ).TrimEnd( new char[]{'0'} ).TrimEnd( new char[]{','} );
 		}
 		#endregion
 	}

@@ -226,9 +226,8 @@ namespace Iso
             fRsiCalc=(1 / fU - TCalc.fDefRsi) / (1 / fU);
 			fRsiCritical=0;
 			foreach( double d in fRsi ) {
-				double dFRsi = d;
-				if( dFRsi>fRsiCritical ) 
-					fRsiCritical = dFRsi;
+				if( d>fRsiCritical ) 
+					fRsiCritical = d;
 			}
             bRsiCritical = new bool[12];
             for (int i = 0; i < 12; i++)

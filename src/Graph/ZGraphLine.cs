@@ -60,20 +60,16 @@ public class ZGraphLine
     	//maksymalne i minimalne ciśnienia
     	dPosYMinGr = tlPartition.Get(ilMonth).lPnSat[0];
       	
-    	double dPnSat;
-    	foreach(double l in tlPartition.Get(ilMonth).lPnSat)
+    	foreach(double dPnSat in tlPartition.Get(ilMonth).lPnSat)
     	{
-    		dPnSat = l;
     		if(dPnSat < dPosYMinGr) dPosYMinGr = dPnSat;
     		if(dPnSat > dPosYMaxGr) dPosYMaxGr = dPnSat;
     	}
     	
     	// dPosYMax also starts at 0, so the blue line's end is never below 0 Pa.
     	dPosYMin = tlPartition.Get(ilMonth).lPn[0];
-    	double dPn;
-    	foreach(double l in tlPartition.Get(ilMonth).lPn)
+    	foreach(double dPn in tlPartition.Get(ilMonth).lPn)
     	{
-    		dPn = l;
     		// The common Y range covers both lPnSat and lPn, so both lines fit the same scale.
     		if(dPn < dPosYMinGr) dPosYMinGr = dPn;
     		if(dPn > dPosYMaxGr) dPosYMaxGr = dPn;
@@ -394,8 +390,7 @@ public class ZGraphLine
 	/// </summary>
 	public static float GetY(float flX1, float flY1, float flX2, float flY2, float flX)
 	{
-		float flY =  ((flY2 - flY1)/(flX2-flX1)*(flX - flX1) + flY1);
-		return flY;
+		return (flY2 - flY1)/(flX2-flX1)*(flX - flX1) + flY1;
 	}
 	
 	/// <summary>
@@ -403,14 +398,12 @@ public class ZGraphLine
 	/// </summary>
 	public static float GetA(float flX1, float flY1, float flX2, float flY2)
 	{
-		float flA =  -1f*((flY2 - flY1)/(flX2-flX1));
-		return flA;
+		return -1f*((flY2 - flY1)/(flX2-flX1));
 	}
 	
 	public static float GetC(float flX1, float flY1, float flX2, float flY2)
 	{
-		float flY =  (flY1 - ((flY2 - flY1)/(flX2-flX1))*flX1);
-		return flY;
+		return flY1 - ((flY2 - flY1)/(flX2-flX1))*flX1;
 	}
 	
 	//Wyznacza punkt przecięcia się prostych
