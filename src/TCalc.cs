@@ -170,7 +170,7 @@ namespace Iso
 
         public static double ExternalMoisture(double flFiE, double flNiSat)
         {
-            return flFiE * flNiSat; ;
+            return flFiE * flNiSat;
         }
 
         public static double InternalPressure(double flPE, double flPDelta)
@@ -231,7 +231,7 @@ namespace Iso
 
         public static double CondensationRate(double flPNxt, double flPN, double flPPrv, double flSNxt, double flSN, double flSPrv)
         {
-            return CondensationRate(flPNxt, flPN, flPPrv, flSNxt, flSN, flSPrv, 0.0000000002f);
+            return CondensationRate(flPNxt, flPN, flPPrv, flSNxt, flSN, flSPrv, fDelta0);
         }
 
         /// <summary>
