@@ -554,7 +554,7 @@ namespace Iso
 		/// </summary>
 		public static void OpenDocument( string slName )
 		{
-			if( Environment.OSVersion.Platform == PlatformID.Unix ) Process.Start( "xdg-open", "\"" + slName + "\"" );
+			if( Environment.OSVersion.Platform == PlatformID.Unix ) Process.Start( "xdg-open", "\"" + slName.Replace( '\\', '/' ) + "\"" );
 			else Process.Start( slName );
 		}
 		/// <summary>
